@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Unlike HeartCollect, this writes capacity to PlayerPrefs instead of the save and does not record
+/// which heart was taken.
+/// </summary>
+public class HeartCollector : MonoBehaviour {
+
+	public AudioClip collectSound;
+
+	public GameObject player;
+	public int maxHearts;
+	public int realMax;
+	public int heartName;
+
+	MaxHealth maxHealth;
+
+	void Awake() {
+		maxHealth = player.GetComponent<MaxHealth>();
+		maxHealth.maxHealth = GameControl.control.maxHearts;
+		realMax = maxHealth.maxHealth;
+
+		if(realMax == 0){
+			maxHealth.maxHealth = 3;
+		}
+	}
+	// Use this for initialization
+	void Start () {
+		
+
+
+		if(maxHearts == 0  ) {
+				maxHearts = maxHealth.maxHealth;
+			}
+	}
+
+	void OnTriggerEnter (Collider other)
+	{
+		if(other.transform.tag == "Player"){
+
+			// Adds to the value cached at Start, so capacity changes made elsewhere after Start
+			// are not counted.
+			maxHearts = maxHearts + 1;
+			maxHealth.maxHealth = maxHearts;
+			PlayerPrefs.SetInt( "MaxHearts", maxHearts );
+			gameObject.SetActive(false);
+			AudioSource.PlayClipAtPoint(collectSound, transform.position);
+		}
+	}
+}
