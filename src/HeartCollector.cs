@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Unlike HeartCollect, this writes capacity to PlayerPrefs instead of the save and does not record
+/// Like HeartCollect, this writes capacity to GameControl.control.maxHearts, but it does not record
 /// which heart was taken.
 /// </summary>
 public class HeartCollector : MonoBehaviour {
@@ -42,7 +42,7 @@ public class HeartCollector : MonoBehaviour {
 			// are not counted.
 			maxHearts = maxHearts + 1;
 			maxHealth.maxHealth = maxHearts;
-			PlayerPrefs.SetInt( "MaxHearts", maxHearts );
+			GameControl.control.maxHearts = maxHearts;
 			gameObject.SetActive(false);
 			AudioSource.PlayClipAtPoint(collectSound, transform.position);
 		}

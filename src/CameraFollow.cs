@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class CameraHollow2 : MonoBehaviour
+public class CameraFollow : MonoBehaviour
 {
 	
 	private const float error = 0f;

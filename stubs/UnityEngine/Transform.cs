@@ -1,0 +1,125 @@
+// A stand-in for the Unity engine, not the engine: a transform holds a world position, rotation
+// and scale; moving a parent carries its children along.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum Space
+	{
+		World,
+		Self
+	}
+
+	public class Transform : Component, IEnumerable
+	{
+		private Vector3 worldPosition;
+		private Transform parentTransform;
+		internal readonly List<Transform> children = new List<Transform>();
+		public Quaternion rotation = Quaternion.identity;
+		public Vector3 localScale = Vector3.one;
+
+		public Vector3 position
+		{
+			get { return worldPosition; }
+			set
+			{
+				Vector3 delta = value - worldPosition;
+				worldPosition = value;
+				foreach (Transform child in children)
+					child.position += delta;
+			}
+		}
+
+		public Vector3 eulerAngles
+		{
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value); }
+		}
+
+		public Transform parent
+		{
+			get { return parentTransform; }
+			set
+			{
+				parentTransform?.children.Remove(this);
+				parentTransform = value;
+				value?.children.Add(this);
+			}
+		}
+
+		public Transform root
+		{
+			get { return parentTransform == null ? this : parentTransform.root; }
+		}
+
+		public int childCount
+		{
+			get { return children.Count; }
+		}
+
+		public Vector3 right
+		{
+			get { return rotation * Vector3.right; }
+		}
+
+		public Vector3 up
+		{
+			get { return rotation * Vector3.up; }
+		}
+
+		public Vector3 forward
+		{
+			get { return rotation * Vector3.forward; }
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return children.ToArray().GetEnumerator();
+		}
+
+		public void Translate(Vector3 translation)
+		{
+			Translate(translation, Space.Self);
+		}
+
+		public void Translate(Vector3 translation, Space relativeTo)
+		{
+			position += relativeTo == Space.Self ? rotation * translation : translation;
+		}
+
+		public void Translate(float x, float y, float z)
+		{
+			Translate(new Vector3(x, y, z));
+		}
+
+		public void Rotate(Vector3 eulers)
+		{
+			rotation = rotation * Quaternion.Euler(eulers);
+		}
+
+		public void Rotate(float x, float y, float z)
+		{
+			Rotate(new Vector3(x, y, z));
+		}
+
+		public void RotateAround(Vector3 point, Vector3 axis, float angle)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			position = point + q * (position - point);
+			rotation = q * rotation;
+		}
+
+		public void LookAt(Transform target)
+		{
+			LookAt(target.position);
+		}
+
+		public void LookAt(Vector3 worldPosition)
+		{
+			Vector3 dir = worldPosition - position;
+			if (dir != Vector3.zero)
+				rotation = Quaternion.LookRotation(dir);
+		}
+	}
+}
