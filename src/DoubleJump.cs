@@ -21,10 +21,16 @@ public class DoubleJump : MonoBehaviour {
 			playerMove.Jump();
 			airJumped = true;
 		}
+	}
+
+	// After every Update, so this frame's jump from the ground counts whichever script runs first.
+	void LateUpdate () {
 		wasGrounded = playerMove.grounded;
 	}
 
+	// A jump on the landing frame is the one from the ground.
 	void OnCollisionEnter (Collision other) {
 		airJumped = false;
+		wasGrounded = true;
 	}
 }
