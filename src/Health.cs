@@ -6,12 +6,15 @@ using UnityEngine;
 public class Health : MonoBehaviour {
 
 	public int currentHealth;
-
-	void Start () {
-		currentHealth = GetComponent<MaxHealth>().maxHealth;
-	}
+	private bool full;
 
 	void Update () {
+		// Filled on the first frame, after the heart pickups have set the capacity from the save in
+		// their Start.
+		if (!full){
+			currentHealth = GetComponent<MaxHealth>().maxHealth;
+			full = true;
+		}
 		if (currentHealth <= 0)
 			Application.LoadLevel(Application.loadedLevelName);
 	}
