@@ -64,8 +64,7 @@ public class EndingNerdericoTwo : MonoBehaviour {
         {
             fader.color = new Color(0f, 0f, 0f, faderAlpha);
         }
-        // count stops at 501. This matters for step 5, which only accepts a press while count is
-        // below 500.
+        // count stops at 501 so an idle scene cannot overflow the counter.
         if (order >= 1 && count <= 500)
         {
             count++;
@@ -117,9 +116,7 @@ public class EndingNerdericoTwo : MonoBehaviour {
                 count = 0;
             }
         }
-        // Once count passes 500 with no press, this step stops accepting input. Because count
-        // stays capped, the dialogue cannot move on from here.
-        if (order == 5 && count >= 5 && count<500)
+        if (order == 5 && count >= 5)
         {
             if (Input.GetButtonDown("Jump") || Input.GetButtonDown("tomato"))
             {
