@@ -278,7 +278,7 @@ public class PearlHouseOne : MonoBehaviour {
 		}
 		if (order == 40 && count >= 5) {
 			if (Input.GetButtonDown ("Jump") || Input.GetButtonDown("tomato")) {
-				person.text = "Explorer";
+				person.text = "Explorer:";
 				saying23.gameObject.SetActive (false);
 				saying24.gameObject.SetActive (true);
 				order = 41;
