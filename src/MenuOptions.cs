@@ -261,8 +261,8 @@ public class MenuOptions : MonoBehaviour
 			}
 
 		}
-		// Settings are written to disk only through this keyboard back action, before returning to
-		// the main menu.
+		// Settings are written to disk by this keyboard back action, as by the mouse back button,
+		// before returning to the main menu.
 		if (selector == 7) {
 			if (Input.GetButton ("tomato") || Input.GetButton ("Jump")) {
 				if (counter > 10) {
@@ -279,11 +279,11 @@ public class MenuOptions : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// The mouse back button returns without calling Save, so settings changed here are not written
-	/// by this path.
+	/// The mouse back button saves the settings as the keyboard back action does, then returns.
 	/// </summary>
 	public void goBackButt ()
 	{
+		GameControl.control.Save ();
 		Application.LoadLevel ("Menu_Main_01");
 	}
 }
