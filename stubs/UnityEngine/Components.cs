@@ -7,8 +7,6 @@ namespace UnityEngine
 {
 	public class Collider : Component
 	{
-		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public class Collision
@@ -29,8 +27,6 @@ namespace UnityEngine
 	public enum RigidbodyConstraints
 	{
 		None = 0,
-		FreezePosition = 14,
-		FreezeRotation = 112,
 		FreezeAll = 126
 	}
 
@@ -38,7 +34,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool useGravity = true;
-		public bool isKinematic;
 		public RigidbodyConstraints constraints;
 
 		public void AddForce(Vector3 force)
@@ -150,7 +145,7 @@ namespace UnityEngine
 			fog = false;
 			fogColor = new Color(0.5f, 0.5f, 0.5f, 1f);
 			fogDensity = 0.01f;
-			ambientSkyColor = ambientEquatorColor = ambientGroundColor = Color.black;
+			ambientSkyColor = ambientEquatorColor = ambientGroundColor = new Color(0f, 0f, 0f, 1f);
 		}
 	}
 

@@ -390,16 +390,6 @@ namespace UnityEngine
 			Console.WriteLine(message);
 		}
 
-		public static void Log(object message, Object context)
-		{
-			Console.WriteLine(message);
-		}
-
-		public static void LogError(object message)
-		{
-			Console.Error.WriteLine(message);
-		}
-
 		public static void LogError(object message, Object context)
 		{
 			Console.Error.WriteLine(message);

@@ -324,10 +324,5 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		internal bool Has(string methodName)
-		{
-			return GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null;
-		}
 	}
 }

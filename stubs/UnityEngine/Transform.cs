@@ -53,11 +53,6 @@ namespace UnityEngine
 			get { return parentTransform == null ? this : parentTransform.root; }
 		}
 
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
 		public Vector3 right
 		{
 			get { return rotation * Vector3.right; }
@@ -78,29 +73,14 @@ namespace UnityEngine
 			return children.ToArray().GetEnumerator();
 		}
 
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
 		public void Translate(Vector3 translation, Space relativeTo)
 		{
 			position += relativeTo == Space.Self ? rotation * translation : translation;
 		}
 
-		public void Translate(float x, float y, float z)
-		{
-			Translate(new Vector3(x, y, z));
-		}
-
 		public void Rotate(Vector3 eulers)
 		{
 			rotation = rotation * Quaternion.Euler(eulers);
-		}
-
-		public void Rotate(float x, float y, float z)
-		{
-			Rotate(new Vector3(x, y, z));
 		}
 
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)

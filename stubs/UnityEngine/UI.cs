@@ -18,11 +18,7 @@ namespace UnityEngine.UI
 		public float fillAmount = 1f;
 	}
 
-	public class Button : Selectable
-	{
-	}
-
-	public class Selectable : UIBehaviour
+	public class Button : UIBehaviour
 	{
 	}
 }
