@@ -37,9 +37,7 @@ namespace UnityEngine
 			Broadcast("Update");
 			foreach (Coroutine co in coroutines.ToArray())
 			{
-				if (!coroutines.Contains(co))
-					continue;
-				if (co.owner.destroyed || co.owner.gameObject.destroyed || !co.owner.gameObject.activeInHierarchy)
+				if (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy)
 				{
 					coroutines.Remove(co);
 					continue;
@@ -223,16 +221,17 @@ namespace UnityEngine
 			return go;
 		}
 
-		// Engine components keep all their state; scripts keep their public fields, as Unity
-		// copies only what it serializes.
+		// Engine components keep all their state; scripts keep their public fields and enabled, as
+		// Unity copies only what it serializes. Awake and Start run anew for the copy.
 		private static void CopyFields(Component from, Component to)
 		{
-			bool engineType = from.GetType().Assembly == typeof(Engine).Assembly;
-			for (Type t = from.GetType(); t != typeof(Component) && t != typeof(MonoBehaviour); t = t.BaseType)
+			for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
 			{
+				if (t == typeof(MonoBehaviour))
+					continue;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (engineType ? f.Name != "awoken" && f.Name != "started" : f.IsPublic)
+					if (f.IsPublic || t.Assembly == typeof(Engine).Assembly)
 						f.SetValue(to, f.GetValue(from));
 				}
 			}

@@ -188,12 +188,7 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void SendMessage(string methodName)
-		{
-			SendMessage(methodName, null);
-		}
-
-		public void SendMessage(string methodName, object value)
+		public void SendMessage(string methodName, object value = null)
 		{
 			if (!activeInHierarchy)
 				return;
