@@ -418,12 +418,6 @@ public class ClockAndPickupTests : Scene
 		});
 	}
 
-	static void Reload()
-	{
-		Application.LoadLevel("BeachLevelTry08");
-		Engine.Frame();
-	}
-
 	static Text Counter<T>(CoinsAndPearls hud) where T : MonoBehaviour, new()
 	{
 		return Build<T>(wire: c =>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -45,7 +44,7 @@ public class EndingTests : Scene
 	public void BadAndDeadEndingsOpenNerdericoWithoutAFallGuy(Type ending, string level, int deadGrandmas)
 	{
 		Control().deadGrandmas = 2;
-		BuildScene(ending);
+		Build(ending);
 		Assert.Equal(level, Play());
 		Assert.Equal(deadGrandmas, GameControl.control.deadGrandmas);
 	}
@@ -59,7 +58,7 @@ public class EndingTests : Scene
 	public void GrandmaEndingsOpenAnArrestWithAFallGuy(Type ending, string level)
 	{
 		Control().fallGuy = true;
-		MonoBehaviour scene = BuildScene(ending);
+		MonoBehaviour scene = Build(ending);
 		Engine.Frames(30);
 		SetField(scene, "order", 42);
 		Assert.Equal(level, Play());
@@ -73,7 +72,7 @@ public class EndingTests : Scene
 	public void EndingScenesSetTheEndingTypeAndOpenTheScore(Type ending, int endingType)
 	{
 		Control().endingType = -1;
-		BuildScene(ending);
+		Build(ending);
 		Assert.Equal("Ending_Score_01", Play());
 		Assert.Equal(endingType, GameControl.control.endingType);
 	}
@@ -145,22 +144,6 @@ public class EndingTests : Scene
 		Engine.Frame();
 		GameObject[] props = { score.worst, score.bad, score.good, score.jail, score.beach, score.grave };
 		Assert.Equal(shown, string.Join(" ", props.Where(p => p.activeSelf).Select(p => p.name)));
-	}
-
-	private static MonoBehaviour BuildScene(Type script)
-	{
-		MethodInfo build = typeof(Scene).GetMethod("Build", BindingFlags.NonPublic | BindingFlags.Static);
-		return (MonoBehaviour)build.MakeGenericMethod(script).Invoke(null, new object[] { "Untagged", null });
-	}
-
-	// Reads lines as a player would: five frames, then a Jump press.
-	private static void Lines(int count)
-	{
-		for (int i = 0; i < count; i++)
-		{
-			Engine.Frames(5);
-			Press("Jump");
-		}
 	}
 
 	// Reads on until the scene opens another level, and returns its name.

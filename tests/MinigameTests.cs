@@ -137,11 +137,11 @@ public class MinigameTests : Scene
 		Engine.Frames(30);
 		Assert.True(king.saying10.gameObject.activeSelf);
 		Assert.False(king.saying.gameObject.activeSelf);
-		Talk(5);
+		Lines(5);
 		Assert.Equal(2, control.trial);
-		Talk(1);
+		Lines(1);
 		Assert.True(king.saying16.gameObject.activeSelf);
-		Talk(1);
+		Lines(1);
 		Engine.Frames(200);
 		Assert.Equal("BeachLevelTry08", Application.loadedLevelName);
 		Assert.Equal(-78.37f, control.charX);
@@ -414,11 +414,6 @@ public class MinigameTests : Scene
 		return Engine.Prefab(new GameObject(tag) { tag = tag });
 	}
 
-	private static CameraFollow Cam()
-	{
-		return Build<CameraFollow>(wire: c => c.waterFilter = null);
-	}
-
 	private static SoccerGameRules Soccer()
 	{
 		return Build<SoccerGameRules>(wire: r =>
@@ -452,16 +447,6 @@ public class MinigameTests : Scene
 	{
 		for (int i = 0; i < n; i++)
 			game.SendMessage("OnTriggerExit", TargetsOf(game)[i].GetComponent<Collider>());
-	}
-
-	// Moves the talk on by the given number of lines.
-	private static void Talk(int lines)
-	{
-		for (int i = 0; i < lines; i++)
-		{
-			Engine.Frames(5);
-			Press("Jump");
-		}
 	}
 
 	private static FlowerMazeGame Maze()

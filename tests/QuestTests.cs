@@ -44,12 +44,6 @@ public class QuestTests : Scene
 		Assert.Equal(new Vector3(x, y, z), new Vector3(c.charX, c.charY, c.charZ));
 	}
 
-	// The follow camera that talk zones move closer; this one has no water filter.
-	static GameObject Cam()
-	{
-		return Build<CameraFollow>(wire: c => c.waterFilter = null).gameObject;
-	}
-
 	// J33: the princess gives the mirror (1), the chancellor (2), the soldier (3) and the maid (5)
 	// pass it on, the princess takes it back (6); then pearl six shows on the beach.
 	[Fact]
@@ -121,8 +115,7 @@ public class QuestTests : Scene
 	{
 		GameControl control = Control();
 		SetField(control, quest, value);
-		MethodInfo build = typeof(Scene).GetMethod("Build", BindingFlags.NonPublic | BindingFlags.Static);
-		Assert.Contains(line, Talk((MonoBehaviour)build.MakeGenericMethod(scene).Invoke(null, new object[] { "Untagged", null })));
+		Assert.Contains(line, Talk(Build(scene)));
 		Assert.Equal(value, Field<int>(control, quest));
 		Assert.Equal("BeachLevelTry08", Application.loadedLevelName);
 	}
@@ -143,7 +136,7 @@ public class QuestTests : Scene
 		Assert.Equal(2, control.bellHave);
 		Back(-56.198f, 7.71f, 165.99f);
 
-		GhostTalkCube ghost = Build<GhostTalkCube>(wire: g => { g.camara = Cam(); Hide(g, "text"); });
+		GhostTalkCube ghost = Build<GhostTalkCube>(wire: g => { g.camara = Cam().gameObject; Hide(g, "text"); });
 		Engine.Frame();
 		Assert.False(ghost.pearl.activeSelf);
 		Touch(ghost, "OnTriggerEnter");
@@ -159,7 +152,7 @@ public class QuestTests : Scene
 	{
 		GameControl control = Control();
 		control.bellHave = 1;
-		GhostTalkCube ghost = Build<GhostTalkCube>(wire: g => { g.camara = Cam(); Hide(g, "text"); });
+		GhostTalkCube ghost = Build<GhostTalkCube>(wire: g => { g.camara = Cam().gameObject; Hide(g, "text"); });
 		Engine.Frame();
 		Touch(ghost, "OnTriggerEnter");
 		Assert.True(ghost.textText.activeSelf);
@@ -392,7 +385,7 @@ public class QuestTests : Scene
 	{
 		GoldfishFisherman man = Build<GoldfishFisherman>(wire: f =>
 		{
-			f.camara = Cam();
+			f.camara = Cam().gameObject;
 			f.pearl.SetActive(false);
 			Hide(f, "text");
 		});

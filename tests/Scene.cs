@@ -41,14 +41,25 @@ public abstract class Scene : IDisposable
 	// holding the field's component, then activated so that Awake sees them wired.
 	protected static T Build<T>(string tag = "Untagged", Action<T> wire = null) where T : MonoBehaviour, new()
 	{
-		GameObject go = new GameObject(typeof(T).Name);
+		return (T)Build(typeof(T), tag, script => wire?.Invoke((T)script));
+	}
+
+	protected static MonoBehaviour Build(Type type, string tag = "Untagged", Action<MonoBehaviour> wire = null)
+	{
+		GameObject go = new GameObject(type.Name);
 		go.tag = tag;
 		go.SetActive(false);
-		T script = go.AddComponent<T>();
+		MonoBehaviour script = (MonoBehaviour)go.AddComponent(type);
 		Fill(script);
 		wire?.Invoke(script);
 		go.SetActive(true);
 		return script;
+	}
+
+	// The follow camera that talk zones move closer, with no water filter.
+	protected static CameraFollow Cam()
+	{
+		return Build<CameraFollow>(wire: c => c.waterFilter = null);
 	}
 
 	// Fills every empty public object field with a new object named after it.
@@ -86,6 +97,23 @@ public abstract class Scene : IDisposable
 		other.gameObject.tag = tag;
 		zone.gameObject.SendMessage(message, other);
 		return other;
+	}
+
+	// Opens a level again: only what DontDestroyOnLoad keeps stays.
+	protected static void Reload()
+	{
+		Application.LoadLevel("BeachLevelTry08");
+		Engine.Frame();
+	}
+
+	// Moves a dialogue on by the given number of lines: five frames, then a Jump press.
+	protected static void Lines(int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			Engine.Frames(5);
+			Press("Jump");
+		}
 	}
 
 	// Presses a button for one frame.

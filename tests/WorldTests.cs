@@ -474,17 +474,6 @@ public class WorldTests : Scene
 		Assert.Equal(3, AudioSource.clipsPlayed.Count);
 	}
 
-	static void Reload()
-	{
-		Application.LoadLevel("Island");
-		Engine.Frame();
-	}
-
-	static CameraFollow Cam()
-	{
-		return Build<CameraFollow>("Untagged", c => c.waterFilter.AddComponent<MeshRenderer>());
-	}
-
 	static PayWall500 Wall(CoinsAndPearls purse, CameraFollow cam)
 	{
 		return Build<PayWall500>("Untagged", w =>
