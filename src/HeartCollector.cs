@@ -38,9 +38,7 @@ public class HeartCollector : MonoBehaviour {
 	{
 		if(other.transform.tag == "Player"){
 
-			// Adds to the value cached at Start, so capacity changes made elsewhere after Start
-			// are not counted.
-			maxHearts = maxHearts + 1;
+			maxHearts = maxHealth.maxHealth + 1;
 			maxHealth.maxHealth = maxHearts;
 			GameControl.control.maxHearts = maxHearts;
 			gameObject.SetActive(false);

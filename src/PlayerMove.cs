@@ -33,4 +33,8 @@ public class PlayerMove : MonoBehaviour {
 	void OnCollisionStay (Collision other) {
 		grounded = true;
 	}
+
+	void OnCollisionExit (Collision other) {
+		grounded = false;
+	}
 }

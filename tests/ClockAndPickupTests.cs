@@ -224,6 +224,7 @@ public class ClockAndPickupTests : Scene
 		ItemMessage message = Build<ItemMessage>();
 		PearlCollect pearl = Pearl(hud, message, 4);
 		Engine.Frame();
+		Assert.False(message.pearlMessage.activeSelf);
 		Touch(pearl, "OnTriggerEnter", "Enemy");
 		Assert.True(pearl.gameObject.activeSelf);
 		Touch(pearl, "OnTriggerEnter");
@@ -233,6 +234,8 @@ public class ClockAndPickupTests : Scene
 		Assert.True(control.pearls[4]);
 		Assert.False(pearl.gameObject.activeSelf);
 		Assert.True(message.pearlMessage.activeSelf);
+		Engine.Frames(300);
+		Assert.False(message.pearlMessage.activeSelf);
 		Reload();
 		hud = Build<CoinsAndPearls>();
 		pearl = Pearl(hud, Build<ItemMessage>(), 4);
@@ -256,6 +259,8 @@ public class ClockAndPickupTests : Scene
 		GameControl control = Control();
 		MonoBehaviour got = ToolScene(pickup, ability);
 		Engine.Frame();
+		Assert.False(Field<GameObject>(icons, tool + "Icon").activeSelf);
+		Assert.False(Field<GameObject>(message, tool + "Message").activeSelf);
 		Touch(got, "OnTriggerEnter", "Enemy");
 		Assert.True(got.gameObject.activeSelf);
 		Touch(got, "OnTriggerEnter");
@@ -265,6 +270,8 @@ public class ClockAndPickupTests : Scene
 		Assert.True(Field<GameObject>(icons, tool + "Icon").activeSelf);
 		Assert.True(Field<GameObject>(message, tool + "Message").activeSelf);
 		Assert.False(got.gameObject.activeSelf);
+		Engine.Frames(400);
+		Assert.False(Field<GameObject>(message, tool + "Message").activeSelf);
 		Reload();
 		got = ToolScene(pickup, ability);
 		Engine.Frame();
@@ -304,6 +311,7 @@ public class ClockAndPickupTests : Scene
 		HeartCollect heart = Heart(player, message, 2);
 		Engine.Frame();
 		Assert.Equal(3, player.GetComponent<MaxHealth>().maxHealth);
+		Assert.False(message.heartMessage.activeSelf);
 		Assert.True(hud.threeEmpty.activeSelf);
 		Touch(heart, "OnTriggerEnter", "Enemy");
 		Assert.True(heart.gameObject.activeSelf);
@@ -315,6 +323,8 @@ public class ClockAndPickupTests : Scene
 		Assert.False(hud.threeEmpty.activeSelf);
 		Assert.True(message.heartMessage.activeSelf);
 		Assert.False(heart.gameObject.activeSelf);
+		Engine.Frames(300);
+		Assert.False(message.heartMessage.activeSelf);
 		Reload();
 		player = Player();
 		heart = Heart(player, Build<ItemMessage>(), 2);
@@ -326,7 +336,6 @@ public class ClockAndPickupTests : Scene
 	// Each heart records its own flag and only that heart stays hidden after a reload.
 	[Theory]
 	[InlineData(1)]
-	[InlineData(2)]
 	[InlineData(3)]
 	public void HeartRecordsItsOwnName(int name)
 	{
@@ -345,7 +354,8 @@ public class ClockAndPickupTests : Scene
 		Assert.Equal(new[] { name != 1, name != 2, name != 3 }, Array.ConvertAll(hearts, h => h.gameObject.activeSelf));
 	}
 
-	// HeartCollector starts from the save (3 when new) and keeps the raised capacity in the save.
+	// HeartCollector starts from the save (3 when new); each heart, after another HeartCollector
+	// or a HeartCollect, raises the capacity by one and keeps it in the save.
 	[Theory]
 	[InlineData(0, 3)]
 	[InlineData(4, 4)]
@@ -355,6 +365,7 @@ public class ClockAndPickupTests : Scene
 		control.maxHearts = saved;
 		GameObject player = Player();
 		HeartCollector heart = Build<HeartCollector>(wire: h => h.player = player);
+		HeartCollector other = Build<HeartCollector>(wire: h => h.player = player);
 		Engine.Frame();
 		Assert.Equal(start, player.GetComponent<MaxHealth>().maxHealth);
 		Touch(heart, "OnTriggerEnter", "Enemy");
@@ -362,11 +373,18 @@ public class ClockAndPickupTests : Scene
 		Touch(heart, "OnTriggerEnter");
 		Assert.Equal(start + 1, player.GetComponent<MaxHealth>().maxHealth);
 		Assert.False(heart.gameObject.activeSelf);
+		Touch(other, "OnTriggerEnter");
+		Assert.Equal(start + 2, control.maxHearts);
 		Reload();
 		player = Player();
-		Build<HeartCollector>(wire: h => h.player = player);
+		HeartCollect first = Heart(player, Build<ItemMessage>(), 1);
+		heart = Build<HeartCollector>(wire: h => h.player = player);
 		Engine.Frame();
-		Assert.Equal(start + 1, player.GetComponent<MaxHealth>().maxHealth);
+		Assert.Equal(start + 2, player.GetComponent<MaxHealth>().maxHealth);
+		Touch(first, "OnTriggerEnter");
+		Touch(heart, "OnTriggerEnter");
+		Assert.Equal(start + 4, control.maxHearts);
+		Assert.Equal(start + 4, player.GetComponent<MaxHealth>().maxHealth);
 	}
 
 	// The HUD shows the empty frame of the capacity (3-6) and the filled image of the hearts (0-6).

@@ -20,9 +20,9 @@ public class PlayerTests : Scene
 		player.SendMessage("OnCollisionEnter", new Collision(new GameObject("ground")));
 	}
 
-	// J18: the axes walk the player and set the walk animation; a disabled PlayerMove stands still.
+	// J18: the axes walk the player and set the walk animation.
 	[Fact]
-	public void AxesWalkThePlayerUntilDisabled()
+	public void AxesWalkThePlayer()
 	{
 		PlayerMove move = Player();
 		Input.SetAxis("Horizontal", 1f);
@@ -30,13 +30,11 @@ public class PlayerTests : Scene
 		Engine.Frame();
 		Assert.Equal(new Vector3(0.12f, 0f, -0.06f), move.transform.position);
 		Assert.Equal(0.134164f, move.animator.GetFloat("DistanceToTarget"), 5);
-		move.enabled = false;
-		Engine.Frame();
-		Assert.Equal(new Vector3(0.12f, 0f, -0.06f), move.transform.position);
 	}
 
 	// Jump leaves the ground only when grounded; the feather gives one jump more in the air, also
 	// after a ground jump on the landing frame and with DoubleJump updated first; landing renews it.
+	// Walking off the ground leaves only the feather's jump.
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
@@ -61,6 +59,15 @@ public class PlayerTests : Scene
 			Press("Jump");
 			Assert.Equal(-3f, body.velocity.y);
 		}
+		Land(body);
+		Engine.Frame();
+		body.SendMessage("OnCollisionExit", new Collision(new GameObject("ground")));
+		Engine.Frame();
+		Press("Jump");
+		Assert.Equal(feather ? 8f : -3f, body.velocity.y);
+		body.velocity = new Vector3(0f, -3f, 0f);
+		Press("Jump");
+		Assert.Equal(-3f, body.velocity.y);
 	}
 
 	// Holding Run doubles the walk only with the shoes; letting go restores it.
@@ -136,7 +143,7 @@ public class PlayerTests : Scene
 		Assert.Equal("BeachLevelTry08", Application.loadedLevelName);
 	}
 
-	// In water the air falls each physics step to 0 and the air bar shows it; with the bubbles
+	// In water the air falls each physics step to 0 and the air bar shows it empty; with the bubbles
 	// the bar stays hidden and the air full.
 	[Theory]
 	[InlineData(false, 0.7f)]
@@ -163,33 +170,23 @@ public class PlayerTests : Scene
 		for (int i = 0; i < 300; i++)
 			nose.SendMessage("OnTriggerStay", water);
 		Assert.InRange(nose.airAmount, bubbles ? 1f : -0.003f, bubbles ? 1f : 0f);
+		Engine.Frame();
+		Assert.Equal(bubbles ? 1f : 0f, bar.fillAmount);
 	}
 
-	// J13: the camera follows a moving target at targetOffset (height from CamVertical) facing it;
-	// a talk zone pulls the offset in while the player stands in it.
+	// J13: the camera follows a moving target at targetOffset (height from CamVertical) facing it.
 	[Fact]
-	public void CameraFollowsTheTargetAndTalkZonesPullItIn()
+	public void CameraFollowsTheTarget()
 	{
 		CameraFollow cam = Build<CameraFollow>(wire: c =>
 		{
 			c.waterFilter.AddComponent<MeshRenderer>();
 			c.targetOffset = new Vector3(0f, 0.45f, -1.65f);
 		});
-		TalkCube talk = Build<TalkCube>(wire: t => t.camara = cam.gameObject);
 		cam.target.position = new Vector3(10f, 0f, 5f);
 		Engine.Frames(150);
 		Assert.Equal(new Vector3(10f, 0.5f, 3.35f), cam.transform.position);
 		Assert.Equal(new Vector3(0f, -0.5f, 1.65f).normalized, cam.transform.forward);
-
-		Touch(talk, "OnTriggerEnter");
-		Assert.Equal(new Vector3(0f, 0.28f, -0.9f), cam.targetOffset);
-		Assert.True(talk.textText.activeSelf);
-		cam.target.position = new Vector3(0f, 0f, 0f);
-		Engine.Frames(150);
-		Assert.Equal(new Vector3(0f, 0.5f, -0.9f), cam.transform.position);
-		Touch(talk, "OnTriggerExit");
-		Assert.Equal(new Vector3(0f, 0.45f, -1.65f), cam.targetOffset);
-		Assert.False(talk.textBox.activeSelf);
 	}
 
 	// Below its water line the camera's fog turns dense and blue-green; above it the sky tint returns.

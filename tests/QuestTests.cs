@@ -209,8 +209,7 @@ public class QuestTests : Scene
 		Assert.False(after.crate.activeSelf);
 	}
 
-	// J36: the chip taken to Nerderico (1 -> 2) powers the teleporter, which moves the player to
-	// its destination after loadDelay in the zone.
+	// J36: the chip taken to Nerderico (1 -> 2), which powers the teleporter (WorldTests).
 	[Fact]
 	public void ChipGivenToNerdericoPowersTheTeleporter()
 	{
@@ -224,36 +223,6 @@ public class QuestTests : Scene
 		Talk(Build<Cutscene_Nerderico>());
 		Assert.Equal(2, control.chipHave);
 		Back(-33.12f, 3.45f, -5.49f);
-
-		Teleporter pad = Teleport();
-		Assert.True(pad.light != null);
-		Assert.Equal(new Vector3(5f, 6f, 7f), pad.player.transform.position);
-	}
-
-	[Fact]
-	public void TeleporterIsDarkWithoutTheChipGiven()
-	{
-		Control().chipHave = 1;
-		Teleporter pad = Teleport();
-		Assert.True(pad.light == null);
-		Assert.Equal(Vector3.zero, pad.player.transform.position);
-	}
-
-	// Stands in the teleporter zone for three frames, past its loadDelay of 0.05 s.
-	static Teleporter Teleport()
-	{
-		Teleporter pad = Build<Teleporter>(wire: t =>
-		{
-			t.destination.transform.position = new Vector3(5f, 6f, 7f);
-			t.loadDelay = 0.05f;
-			t.zapParticles = Engine.Prefab(new GameObject("Zap"));
-		});
-		for (int i = 0; i < 3; i++)
-		{
-			Engine.Frame();
-			Touch(pad, "OnTriggerStay");
-		}
-		return pad;
 	}
 
 	// J37: the bulb taken to the lighthouse (1 -> 2) lights the beams and brings the boat and the

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -26,15 +29,20 @@ public class StartTests : Scene
 		Assert.True(GameControl.control == control);
 	}
 
+	// A save holding other types is refused; the start goes on with the values it had.
 	[Fact]
-	public void SplashOpensTheMenuByItselfAtFrame500()
+	public void SplashOpensTheMenuByItselfAtFrame500AfterARefusedSave()
 	{
-		Control();
+		using (FileStream file = File.Create(SaveFile))
+			new BinaryFormatter().Serialize(file, new List<int> { 1 });
+		GameControl control = Control();
+		control.totalpearls = 7;
 		Build<SplashScreen>();
 		Engine.Frames(499);
 		Assert.Equal("", Application.loadedLevelName);
 		Engine.Frame();
 		Assert.Equal("Menu_Input_01", Application.loadedLevelName);
+		Assert.Equal(7, control.totalpearls);
 	}
 
 	[Fact]

@@ -434,7 +434,7 @@ public class WorldTests : Scene
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Lava"));
 		Engine.Frame();
 		GameObject ball = Assert.Single(GameObject.FindGameObjectsWithTag("Lava"));
-		Assert.Equal(15f, ball.GetComponent<Rigidbody>().velocity.z);
+		Assert.Equal(0.3f, ball.GetComponent<Rigidbody>().velocity.z, 4);
 		Assert.True(volcano.GetComponent<AudioSource>().isPlaying);
 		Assert.Equal(volcano.ThrowSound, volcano.GetComponent<AudioSource>().clip);
 		Engine.Frames(35);

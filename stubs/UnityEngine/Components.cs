@@ -11,7 +11,7 @@ namespace UnityEngine
 
 	public class Collision
 	{
-		public GameObject gameObject;
+		internal GameObject gameObject;
 
 		public Collision(GameObject gameObject)
 		{
@@ -38,7 +38,8 @@ namespace UnityEngine
 
 		public void AddForce(Vector3 force)
 		{
-			velocity += force;
+			// Unity's default force mode on a body of mass 1: one physics step of acceleration.
+			velocity += force * Time.fixedDeltaTime;
 		}
 	}
 
@@ -106,7 +107,6 @@ namespace UnityEngine
 		public Material material
 		{
 			get { return materials[0]; }
-			set { materials[0] = value; }
 		}
 	}
 
@@ -151,8 +151,6 @@ namespace UnityEngine
 
 	public class TextMesh : Component
 	{
-		public string text = "";
-		public Color color = Color.white;
 	}
 
 	public class ParticleSystem : Component

@@ -173,7 +173,7 @@ namespace UnityEngine
 
 		// Copies an object, or a component's object, with its components and children; references
 		// inside the copied tree point at the copies.
-		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
+		internal static Object Clone(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
@@ -182,11 +182,8 @@ namespace UnityEngine
 				if (o is MonoBehaviour mb)
 					Remap(mb, map);
 			copy.name = source.name + "(Clone)";
-			if (position.HasValue)
-			{
-				copy.transform.position = position.Value;
-				copy.transform.rotation = rotation.Value;
-			}
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			copy.SetActive(source.activeSelf);
 			return map[original];
 		}
@@ -200,7 +197,6 @@ namespace UnityEngine
 			map[source.transform] = go.transform;
 			go.transform.position = source.transform.position;
 			go.transform.rotation = source.transform.rotation;
-			go.transform.localScale = source.transform.localScale;
 			foreach (Component c in source.components)
 			{
 				if (c is Transform || c.destroyed)
@@ -246,14 +242,6 @@ namespace UnityEngine
 					object value = f.GetValue(mb);
 					if (value is Object o && map.TryGetValue(o, out Object mapped))
 						f.SetValue(mb, mapped);
-					else if (value is Object[] array)
-					{
-						Array copy = (Array)array.Clone();
-						for (int i = 0; i < array.Length; i++)
-							if (array[i] != null && map.TryGetValue(array[i], out Object item))
-								copy.SetValue(item, i);
-						f.SetValue(mb, copy);
-					}
 				}
 			}
 		}
@@ -264,8 +252,8 @@ namespace UnityEngine
 		public static float deltaTime;
 		public static float time;
 		public static float timeScale = 1f;
-		public static float fixedDeltaTime = 0.02f;
-		public static int frameCount;
+		internal static float fixedDeltaTime = 0.02f;
+		internal static int frameCount;
 
 		internal static void Reset()
 		{
@@ -286,7 +274,6 @@ namespace UnityEngine
 	{
 		private static readonly HashSet<string> held = new HashSet<string>();
 		private static readonly HashSet<string> down = new HashSet<string>();
-		private static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
 		public static bool GetButton(string buttonName)
@@ -305,9 +292,10 @@ namespace UnityEngine
 			return axes.TryGetValue(axisName, out value) ? value : 0f;
 		}
 
+		// The host presses buttons only, so no key is ever down.
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return keysDown.Contains(key);
+			return false;
 		}
 
 		// Down for the next frame, held until released.
@@ -322,11 +310,6 @@ namespace UnityEngine
 			held.Remove(buttonName);
 		}
 
-		public static void PressKey(KeyCode key)
-		{
-			keysDown.Add(key);
-		}
-
 		public static void SetAxis(string axisName, float value)
 		{
 			axes[axisName] = value;
@@ -335,14 +318,12 @@ namespace UnityEngine
 		internal static void EndFrame()
 		{
 			down.Clear();
-			keysDown.Clear();
 		}
 
 		internal static void Reset()
 		{
 			held.Clear();
 			down.Clear();
-			keysDown.Clear();
 			axes.Clear();
 		}
 	}

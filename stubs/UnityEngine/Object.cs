@@ -54,21 +54,6 @@ namespace UnityEngine
 			return name;
 		}
 
-		public static Object Instantiate(Object original)
-		{
-			return Engine.Clone(original, null, null);
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Engine.Clone(original, position, rotation);
-		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Engine.Clone(original, null, null);
-		}
-
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			return (T)Engine.Clone(original, position, rotation);
@@ -133,7 +118,7 @@ namespace UnityEngine
 			get { return active; }
 		}
 
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get { return !destroyed && !asset && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
@@ -160,7 +145,7 @@ namespace UnityEngine
 			active = value;
 		}
 
-		public bool CompareTag(string tag)
+		internal bool CompareTag(string tag)
 		{
 			return this.tag == tag;
 		}
@@ -228,13 +213,11 @@ namespace UnityEngine
 		public override string name
 		{
 			get { return owner.name; }
-			set { owner.name = value; }
 		}
 
 		public string tag
 		{
 			get { return owner.tag; }
-			set { owner.tag = value; }
 		}
 
 		public bool CompareTag(string tag)
@@ -305,6 +288,7 @@ namespace UnityEngine
 					ParameterInfo[] ps = m.GetParameters();
 					if (ps.Length > 1)
 						continue;
+					// As in Unity, a script's exception goes to the log and the next script runs.
 					try
 					{
 						object result = m.Invoke(this, ps.Length == 0 ? null : new object[] { value });
@@ -313,7 +297,7 @@ namespace UnityEngine
 					}
 					catch (TargetInvocationException e)
 					{
-						System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+						Console.Error.WriteLine(e.InnerException);
 					}
 					return;
 				}

@@ -1,5 +1,5 @@
-// A stand-in for the Unity engine, not the engine: a transform holds a world position, rotation
-// and scale; moving a parent carries its children along.
+// A stand-in for the Unity engine, not the engine: a transform holds a world position and a
+// rotation; moving a parent carries its children along.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -17,7 +17,6 @@ namespace UnityEngine
 		private Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 		public Quaternion rotation = Quaternion.identity;
-		public Vector3 localScale = Vector3.one;
 
 		public Vector3 position
 		{
@@ -48,7 +47,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Transform root
+		internal Transform root
 		{
 			get { return parentTransform == null ? this : parentTransform.root; }
 		}
@@ -95,7 +94,7 @@ namespace UnityEngine
 			LookAt(target.position);
 		}
 
-		public void LookAt(Vector3 worldPosition)
+		internal void LookAt(Vector3 worldPosition)
 		{
 			Vector3 dir = worldPosition - position;
 			if (dir != Vector3.zero)

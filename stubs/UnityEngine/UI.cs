@@ -15,7 +15,14 @@ namespace UnityEngine.UI
 
 	public class Image : Graphic
 	{
-		public float fillAmount = 1f;
+		private float fill = 1f;
+
+		// Kept within 0 to 1, as Unity keeps it.
+		public float fillAmount
+		{
+			get { return fill; }
+			set { fill = Mathf.Clamp01(value); }
+		}
 	}
 
 	public class Button : UIBehaviour
