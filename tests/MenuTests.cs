@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -342,8 +341,7 @@ public class MenuTests : Scene
 	public void LoadRefusesAFileHoldingOtherTypes()
 	{
 		GameControl control = Control();
-		using (FileStream file = File.Create(SaveFile))
-			new BinaryFormatter().Serialize(file, new List<int> { 1 });
+		SaveOtherTypes();
 		Assert.Throws<SerializationException>(() => control.Load());
 	}
 

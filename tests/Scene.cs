@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -29,6 +31,13 @@ public abstract class Scene : IDisposable
 	protected string SaveFile
 	{
 		get { return Path.Combine(saveFolder, "playerInfo.dat"); }
+	}
+
+	// A save file that holds other types than the save's, which Load refuses.
+	protected void SaveOtherTypes()
+	{
+		using (FileStream file = File.Create(SaveFile))
+			new BinaryFormatter().Serialize(file, new List<int> { 1 });
 	}
 
 	// The persistent GameControl, as the first scene holds it.

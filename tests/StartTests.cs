@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -33,8 +30,7 @@ public class StartTests : Scene
 	[Fact]
 	public void SplashOpensTheMenuByItselfAtFrame500AfterARefusedSave()
 	{
-		using (FileStream file = File.Create(SaveFile))
-			new BinaryFormatter().Serialize(file, new List<int> { 1 });
+		SaveOtherTypes();
 		GameControl control = Control();
 		control.totalpearls = 7;
 		Build<SplashScreen>();
