@@ -338,6 +338,10 @@ public class WorldTests : Scene
 		CannonOpen locked = Build<CannonOpen>();
 		Engine.Frames(2);
 		Assert.True(locked.gameObject.activeSelf);
+		Input.PressKey(KeyCode.K);
+		Engine.Frame();
+		Assert.False(locked.gameObject.activeSelf);
+		Assert.False(control.keyHave);
 		control.keyHave = true;
 		CannonOpen open = Build<CannonOpen>();
 		Engine.Frame();

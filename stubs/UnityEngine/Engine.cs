@@ -274,6 +274,7 @@ namespace UnityEngine
 	{
 		private static readonly HashSet<string> held = new HashSet<string>();
 		private static readonly HashSet<string> down = new HashSet<string>();
+		private static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
 		public static bool GetButton(string buttonName)
@@ -292,10 +293,9 @@ namespace UnityEngine
 			return axes.TryGetValue(axisName, out value) ? value : 0f;
 		}
 
-		// The host presses buttons only, so no key is ever down.
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return false;
+			return keysDown.Contains(key);
 		}
 
 		// Down for the next frame, held until released.
@@ -303,6 +303,12 @@ namespace UnityEngine
 		{
 			down.Add(buttonName);
 			held.Add(buttonName);
+		}
+
+		// Down for the next frame only.
+		public static void PressKey(KeyCode key)
+		{
+			keysDown.Add(key);
 		}
 
 		public static void ReleaseButton(string buttonName)
@@ -318,12 +324,14 @@ namespace UnityEngine
 		internal static void EndFrame()
 		{
 			down.Clear();
+			keysDown.Clear();
 		}
 
 		internal static void Reset()
 		{
 			held.Clear();
 			down.Clear();
+			keysDown.Clear();
 			axes.Clear();
 		}
 	}
