@@ -110,6 +110,9 @@ public class CameraFollow : MonoBehaviour
 
 			float rot2 = Input.GetAxis("Mouse Y") * inputRotationSpeed * Time.deltaTime;
 			followTarget.RotateAround(target.position, transform.right, -rot2);
+			// Turns back whatever pitch passes maxVert or minVert.
+			float vert = Mathf.DeltaAngle(0f, followTarget.eulerAngles.x);
+			followTarget.RotateAround(target.position, followTarget.right, Mathf.Clamp(vert, minVert, maxVert) - vert);
 		} else{
 			float rot = Input.GetAxis("CamHorizontal") * inputRotationSpeed * Time.deltaTime;
 			followTarget.RotateAround(target.position, Vector3.up, rot);

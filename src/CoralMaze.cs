@@ -33,8 +33,9 @@ public class CoralMaze : MonoBehaviour {
 		if(other.transform.tag == "Player"){
 
 			// Each entry into the trigger spawns a fresh set of five fish at fixed world
-			// positions; the references are overwritten, so only the latest set is destroyed on
-			// exit.
+			// positions and counts the catch from nothing; the references are overwritten, so only
+			// the latest set is destroyed on exit.
+			totalFish = 0;
 			instantiatedObj0 = Instantiate(fish1, new Vector3(-11.37f, -1.192f, 120.945f), Quaternion.identity ) as GameObject;
 			instantiatedObj1 = Instantiate(fish2, new Vector3(-15.994f, -1.19f, 117.606f), Quaternion.identity ) as GameObject;
 			instantiatedObj2 = Instantiate(fish3, new Vector3(-19.6f, -1.19f, 121.6f), Quaternion.identity ) as GameObject;
@@ -47,7 +48,7 @@ public class CoralMaze : MonoBehaviour {
 
 	void Update(){
 		// The lid opens only when the fishNum values collected add up to exactly 39; a total that
-		// passes 39 never opens it.
+		// passes 39 keeps it shut until the next entry.
 		if(totalFish == 39){
 			chestLid.gameObject.SetActive(false);
 		}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Eases a renderer's alpha toward 0.4 by 0.001 per frame depending on the time of day.
+/// Eases a renderer's alpha between clear and 0.4 by 0.001 per frame depending on the time of day.
 /// </summary>
 public class FadeIninTime : MonoBehaviour {
 
@@ -35,9 +35,8 @@ public class FadeIninTime : MonoBehaviour {
 		// window.
 		if (hourCount > fadeInTime || hourCount < fadeOutTime)
 		{
-			if (alphaAlpha > 0.4f){
-				// Alpha never starts above 0.4, so this branch only matters if it is raised
-				// elsewhere.
+			if (alphaAlpha > 0f){
+				// Outside the window alpha falls from 0.4 to clear.
 				alphaAlpha = alphaAlpha -0.001f;
 				
 			}

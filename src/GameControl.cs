@@ -232,8 +232,14 @@ public class GameControl : MonoBehaviour
 		data.endingType = endingType;
 		
 		//save them in as a file using the data as the player data structure and the file as the file its saved to.
-		bf.Serialize(file, data);
-		file.Close();
+		try
+		{
+			bf.Serialize(file, data);
+		}
+		finally
+		{
+			file.Close();
+		}
 
 	}
 
@@ -255,10 +261,16 @@ public class GameControl : MonoBehaviour
 
 			//create a player data list. save load data as what is found by deserializing the saved file,
 			//and converting its contents to the PlayerData type
-			PlayerData data = (PlayerData)bf.Deserialize(file);
-
-			//close file
-			file.Close();
+			PlayerData data;
+			try
+			{
+				data = (PlayerData)bf.Deserialize(file);
+			}
+			finally
+			{
+				//close file, also when the save is refused
+				file.Close();
+			}
 		
 			//FROM THE FILE, SAVE THE CONTENTS TO A VARIABLE TO BE USED FOR REFERENCE
 			totalcoins = data.totalcoins;

@@ -21,11 +21,12 @@ public class MenuMusic : MonoBehaviour
 
 	void Update ()
 	{
-		// Music stops on entering the game, loading, intro or erase scenes; clearing the flag lets
-		// the next menu start it again.
+		// Music stops and goes on entering the game, loading, intro or erase scenes; clearing the
+		// flag lets the next menu's copy start it again.
 		if (Application.loadedLevelName == "BeachLevelTry08" || Application.loadedLevelName == "Menu_Loading_01" || Application.loadedLevelName == "Intro_Scene_01" || Application.loadedLevelName == "Menu_EraseData_01") {
 			GetComponent <AudioSource> ().Stop ();
 			audioBegin = false;
+			Destroy (gameObject);
 		}
 	}
 }

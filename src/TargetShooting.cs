@@ -82,9 +82,8 @@ public class TargetShooting : MonoBehaviour {
 		if (gameOn == true) {
 			if (timeLimit > 0) {
 				timeLimit -= 1.0f * Time.deltaTime;
-				// Rounds to hundredths for display, e.g. 44.987 becomes 44.99.
-				timeLimit = Mathf.Round(timeLimit * 100.0f) / 100.0f;
-				miniGameTimeText.text = string.Empty + timeLimit;
+				// Rounds to hundredths for display only, e.g. 44.987 shows as 44.99.
+				miniGameTimeText.text = string.Empty + Mathf.Round(timeLimit * 100.0f) / 100.0f;
 			}
 		}
 		// Checked after the countdown so the frame that reaches zero ends the game at once.
@@ -94,7 +93,7 @@ public class TargetShooting : MonoBehaviour {
 			timeLimit = 0.0f;
 			miniGameTimeText.text = string.Empty;
 		}
-		// Six targets leaving the zone score 6; a target leaving twice in one game counts twice.
+		// Six targets leaving the zone score 6; each target counts once a game.
 		if (score >= 6 && gameOn == true) {
 			score = 0;
 			AudioSource.PlayClipAtPoint(winGame, transform.position);
@@ -157,34 +156,34 @@ public class TargetShooting : MonoBehaviour {
 			timeLimit = 45.0f;
 			score = 0;
 		}
-		// Target exits count only while the game runs, so the reset teleport after a loss scores
-		// nothing.
-		if(other.gameObject == target1 && gameOn == true) {
+		// Target exits count only while the game runs and once per target, so the reset teleport
+		// after a loss scores nothing.
+		if(other.gameObject == target1 && gameOn == true && tarDown1 == false) {
 			tarDown1 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;
 		}
-		if(other.gameObject == target2 && gameOn == true) {
+		if(other.gameObject == target2 && gameOn == true && tarDown2 == false) {
 			tarDown2 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;
 		}
-		if(other.gameObject == target3 && gameOn == true) {
+		if(other.gameObject == target3 && gameOn == true && tarDown3 == false) {
 			tarDown3 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;
 		}
-		if(other.gameObject == target4 && gameOn == true) {
+		if(other.gameObject == target4 && gameOn == true && tarDown4 == false) {
 			tarDown4 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;
 		}
-		if(other.gameObject == target5 && gameOn == true) {
+		if(other.gameObject == target5 && gameOn == true && tarDown5 == false) {
 			tarDown5 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;
 		}
-		if(other.gameObject == target6 && gameOn == true) {
+		if(other.gameObject == target6 && gameOn == true && tarDown6 == false) {
 			tarDown6 = true;
 			AudioSource.PlayClipAtPoint(tarDownX, transform.position);
 			score ++;

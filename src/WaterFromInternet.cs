@@ -5,12 +5,15 @@ public class WaterFromInternet : MonoBehaviour
     // Displays water effect when camera travels below water elevation
 
     public int underwaterLevel = 7;
-    private bool defaultFog = RenderSettings.fog;
-    private Color defaultFogColor = RenderSettings.fogColor;
-    private float defaultFogDensity = RenderSettings.fogDensity;
+    private bool defaultFog;
+    private Color defaultFogColor;
+    private float defaultFogDensity;
 
     void Start()
     {
+        defaultFog = RenderSettings.fog;
+        defaultFogColor = RenderSettings.fogColor;
+        defaultFogDensity = RenderSettings.fogDensity;
         GetComponent<Camera>().backgroundColor = new Color(0.5f, 0.6f, 0.9f, 1f);
     }
 

@@ -4,6 +4,7 @@ public class bobUpAndDown : MonoBehaviour {
 
 public int distance;
 int actdis;
+bool sinking;
 public GameObject bobber;
 
 
@@ -13,23 +14,25 @@ public GameObject bobber;
 	}
 	
 	/// <summary>
-	/// actdis counts physics steps. It climbs to distance and then drops back one step, so the
-	/// object oscillates near the top instead of making a full return trip.
+	/// actdis counts physics steps. It climbs to distance, then sinks back to 0, so the object
+	/// makes a full return trip.
 	/// </summary>
 	void FixedUpdate () {
 		
-		if(actdis < distance)
+		if(!sinking)
 		{
 			// The step is scaled by Time.deltaTime, which inside FixedUpdate equals the fixed
 			// timestep.
 			transform.Translate(Vector3.up * Time.deltaTime, Space.World);
 			actdis ++;
+			sinking = actdis >= distance;
 			
 		}
-		if(actdis >= distance)
+		else
 		{	
 			transform.Translate(Vector3.down * Time.deltaTime, Space.World);
 			actdis --;
+			sinking = actdis > 0;
 
 		}
 		

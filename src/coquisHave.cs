@@ -151,12 +151,12 @@ public class coquisHave : MonoBehaviour {
 	hourCount = timeCounter.hourCount;
 	// Night counts as after 17.5 or before 7 on the hour counter.
 	if (hourCount > 17.5f || hourCount < 7f){
-			// Below 0.5 the volume rises and then falls by 0.01 in the same frame, so the net
-			// change is zero.
+			// Below 0.5 the volume rises by 0.01 a frame; from 0.5 it falls back, so it holds
+			// near 0.5.
 			if(audioSource.volume < 0.5){
 			audioSource.volume = audioSource.volume + 0.01f;
 			}
-			 if(audioSource.volume > 0.0f){
+			 else if(audioSource.volume > 0.0f){
 			 audioSource.volume = audioSource.volume - 0.01f;
 			 }
 			}

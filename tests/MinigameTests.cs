@@ -97,6 +97,20 @@ public class MinigameTests : Scene
 		Assert.DoesNotContain(game.winGame, AudioSource.clipsPlayed);
 	}
 
+	// J28: at a high frame rate, with half a hundredth of a second a frame, the timer still runs
+	// down.
+	[Fact]
+	public void TheTimerRunsDownAtAHighFrameRate()
+	{
+		Control();
+		TargetShooting game = Targets();
+		Time.timeScale = 0.25f;
+		Engine.Frame();
+		Enter(game);
+		Engine.Frames(200);
+		Assert.Equal("44", game.miniGameTimeText.text);
+	}
+
 	// J28: leaving mid-game loses, puts the targets back still and clears the score.
 	[Fact]
 	public void LeavingResetsTheTargets()
@@ -117,7 +131,7 @@ public class MinigameTests : Scene
 		Knock(game, 3);
 		Engine.Frame();
 		Assert.Equal(0, control.trial);
-		Knock(game, 3);
+		Knock(game, 6);
 		Engine.Frame();
 		Assert.Equal(1, control.trial);
 	}
@@ -297,9 +311,10 @@ public class MinigameTests : Scene
 		Assert.All(fish, f => Assert.True(f == null));
 	}
 
-	// J31: a catch that passes 39 leaves the chest shut.
+	// J31: a catch that passes 39 leaves the chest shut; the next visit brings fresh fish and
+	// counts from nothing.
 	[Fact]
-	public void AnOverweightCatchKeepsTheChestShut()
+	public void AnOverweightCatchKeepsTheChestShutUntilTheNextVisit()
 	{
 		CoralMaze maze = Coral(30, 10, 9, 5, 1);
 		Engine.Frame();
@@ -310,6 +325,14 @@ public class MinigameTests : Scene
 		Enter(fish[1].transform);
 		Engine.Frame();
 		Assert.True(maze.chestLid.activeSelf);
+		Leave(maze);
+		Enter(maze);
+		Engine.Frame();
+		fish = GameObject.FindGameObjectsWithTag("Fish");
+		Enter(fish[0].transform);
+		Enter(fish[2].transform);
+		Engine.Frame();
+		Assert.False(maze.chestLid.activeSelf);
 	}
 
 	// J32: each pot hit by a tomato blooms once and counts; the talk zone tells before, while and

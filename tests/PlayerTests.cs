@@ -189,6 +189,30 @@ public class PlayerTests : Scene
 		Assert.Equal(new Vector3(0f, -0.5f, 1.65f).normalized, cam.transform.forward);
 	}
 
+	// With mouse freelook, holding the mouse up or down turns the camera over the target only as
+	// far as maxVert and minVert allow.
+	[Fact]
+	public void FreelookStopsAtTheVerticalLimits()
+	{
+		CameraFollow cam = Build<CameraFollow>(wire: c =>
+		{
+			c.waterFilter = null;
+			c.mouseFreelook = true;
+			c.targetOffset = new Vector3(0f, 0f, 7f);
+			c.transform.position = new Vector3(0f, 0f, 7f);
+		});
+		foreach (float mouse in new[] { 1f, -1f })
+		{
+			Input.SetAxis("Mouse Y", mouse);
+			Engine.Frames(60);
+			Input.SetAxis("Mouse Y", 0f);
+			Engine.Frames(100);
+			Vector3 seen = cam.transform.position - cam.target.position;
+			Assert.Equal(7.0, seen.magnitude, 2);
+			Assert.Equal(mouse > 0f ? -20.0 : 25.0, System.Math.Asin(seen.y / 7f) * 180.0 / System.Math.PI, 1);
+		}
+	}
+
 	// Below its water line the camera's fog turns dense and blue-green; above it the sky tint returns.
 	[Fact]
 	public void WaterFogBelowTheWaterLineOnly()

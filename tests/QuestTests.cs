@@ -293,6 +293,23 @@ public class QuestTests : Scene
 		Assert.True(have.guyTalkAfter.activeSelf);
 	}
 
+	// J38: once the hunt is over, the coquis' song fades in at night up to half volume.
+	[Fact]
+	public void CoquiSongFadesInAtNightAfterTheHunt()
+	{
+		GameControl control = Control();
+		control.totalCoquis = 7;
+		control.hourCount = 20f;
+		coquisHave have = Build<coquisHave>(wire: h =>
+		{
+			h.coinsPearls.AddComponent<CoinsAndPearls>();
+			h.timeCount.AddComponent<TimeCounter>();
+			h.coquiSounds.AddComponent<AudioSource>().volume = 0f;
+		});
+		Engine.Frames(60);
+		Assert.Equal(0.5, have.coquiSounds.GetComponent<AudioSource>().volume, 1);
+	}
+
 	[Fact]
 	public void CoquisHideBeforeTheHuntAndOnceCaught()
 	{

@@ -414,6 +414,19 @@ public class WorldTests : Scene
 		Assert.Equal(-2.5, offset.y, 3);
 	}
 
+	// A bobber rises for distance steps, then sinks as far, and rises again.
+	[Fact]
+	public void BobberRisesAndSinksTheWholeWay()
+	{
+		bobUpAndDown bob = Build<bobUpAndDown>(wire: b => b.distance = 10);
+		Engine.Frames(10);
+		Assert.Equal(0.2, bob.transform.position.y, 4);
+		Engine.Frames(10);
+		Assert.Equal(0.0, bob.transform.position.y, 4);
+		Engine.Frames(5);
+		Assert.Equal(0.1, bob.transform.position.y, 4);
+	}
+
 	[Fact]
 	public void ClamTurnsAfterItsWaitAndBack()
 	{

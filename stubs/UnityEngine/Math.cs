@@ -247,7 +247,17 @@ namespace UnityEngine
 
 		public static float Tan(float f) { return (float)Math.Tan(f); }
 		public static float Round(float f) { return (float)Math.Round(f); }
-		internal static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
+		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
+
+		// The shortest turn from current to target, in -180..180 degrees.
+		public static float DeltaAngle(float current, float target)
+		{
+			float delta = (target - current) % 360f;
+			if (delta < 0f)
+				delta += 360f;
+			return delta > 180f ? delta - 360f : delta;
+		}
+
 		internal static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
 	}
 
