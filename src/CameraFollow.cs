@@ -173,8 +173,8 @@ public class CameraFollow : MonoBehaviour
 	{
 		ClipPlanePoints clipPlanePoints = new ClipPlanePoints();
 		float nearDistance = camera.nearClipPlane;
-		// Degrees to radians; a 60° view and a 0.3 near plane give a half height of about 0.17.
-		float halfHeight = nearDistance * Mathf.Tan(camera.fieldOfView * 0.5f * 0.017453292f);
+		// A 60° view and a 0.3 near plane give a half height of about 0.17.
+		float halfHeight = nearDistance * Mathf.Tan(camera.fieldOfView * 0.5f * Mathf.Deg2Rad);
 		float halfWidth = halfHeight * camera.aspect;
 		clipPlanePoints.LowerRight = pos + (transform.right * halfWidth);
 		clipPlanePoints.LowerRight -= transform.up * halfHeight;

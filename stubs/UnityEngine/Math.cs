@@ -242,7 +242,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		internal const float PI = (float)Math.PI;
-		internal const float Deg2Rad = PI / 180f;
+		public const float Deg2Rad = PI / 180f;
 		internal const float Rad2Deg = 180f / PI;
 
 		public static float Tan(float f) { return (float)Math.Tan(f); }
