@@ -40,7 +40,7 @@ public class Cutscene_CatLady : MonoBehaviour {
 	public float faderAlpha = 0f;
 	float girlwalk = -200f;
 	float girlheight;
-	float lingwalk;
+	float ladywalk;
 	float ladyheight;
 	public Vector3 savePos;
 	int order = 0;
