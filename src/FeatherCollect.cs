@@ -44,7 +44,7 @@ public class FeatherCollect : MonoBehaviour
 			
 			AudioSource.PlayClipAtPoint(collectSound, transform.position);
 
-			// Message display time, presumably counted down by ItemMessage.
+			// Message display time in frames, counted down by ItemMessage.
 			itemMessage.featherTime = 400;
 		}
 		

@@ -65,8 +65,7 @@ public class LeafCollect : MonoBehaviour {
 			GameControl.control.leafHave = true;
 			gameObject.SetActive(false);
 			itemIcons.leafHave = true;
-			// The message timer is set to 350; what unit ItemMessage counts it in is not shown
-			// here.
+			// ItemMessage shows the leaf message for 350 frames.
 			itemMessage.leafTime = 350;
 		}
 	}
