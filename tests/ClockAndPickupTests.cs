@@ -10,7 +10,7 @@ public class ClockAndPickupTests : Scene
 	ItemMessage message;
 	MonoBehaviour owner;
 
-	// J10: the clock runs from the save, Pause stops it, tomato+Jump while paused opens the main menu.
+	// The clock runs from the save, Pause stops it, tomato+Jump while paused opens the main menu.
 	[Fact]
 	public void ClockRunsFromTheSavePausesAndQuitsToTheMenu()
 	{
@@ -57,7 +57,7 @@ public class ClockAndPickupTests : Scene
 		Assert.Equal(day, clock.dayCount);
 	}
 
-	// J11: the day and hour labels and the hour hand follow the parent clock.
+	// The day and hour labels and the hour hand follow the parent clock.
 	[Fact]
 	public void DisplaysFollowTheClock()
 	{
@@ -93,7 +93,7 @@ public class ClockAndPickupTests : Scene
 		Assert.Equal(210f, hand.transform.eulerAngles.z, 2);
 	}
 
-	// J12: the sun turns with the hour, dims at night and lights the lamps at night only.
+	// The sun turns with the hour, dims at night and lights the lamps at night only.
 	[Fact]
 	public void SunTurnsDimsAndLightsTheLampsAtNight()
 	{
@@ -169,7 +169,7 @@ public class ClockAndPickupTests : Scene
 		Assert.All(materials, m => Assert.Equal(0.002f, m.color.a, 4));
 	}
 
-	// J14: a numbered coin pays into the save and the HUD once; after a reload it is gone, while a
+	// A numbered coin pays into the save and the HUD once; after a reload it is gone, while a
 	// penny of the same number stays.
 	[Fact]
 	public void NumberedCoinPaysOnceAndIsGoneAfterAReload()
@@ -212,7 +212,7 @@ public class ClockAndPickupTests : Scene
 		Assert.DoesNotContain(true, control.coins);
 	}
 
-	// J15: a pearl counts in the save and the HUD, is recorded, shows its message, and is gone
+	// A pearl counts in the save and the HUD, is recorded, shows its message, and is gone
 	// after a reload.
 	[Fact]
 	public void PearlCountsShowsItsMessageAndIsGoneAfterAReload()
@@ -244,7 +244,7 @@ public class ClockAndPickupTests : Scene
 		Assert.Equal(3, hud.pearls);
 	}
 
-	// J16: each tool sets its flag, its ability, its icon and its message, and stays hidden after
+	// Each tool sets its flag, its ability, its icon and its message, and stays hidden after
 	// a reload, where its icon shows from the save.
 	[Theory]
 	[InlineData("leaf", typeof(LeafCollect), typeof(WindTrees), "leafItem")]
@@ -299,7 +299,7 @@ public class ClockAndPickupTests : Scene
 		Assert.False(beep.isPlaying);
 	}
 
-	// J17: a new save gives 3 hearts; a heart raises the capacity in the save and the HUD frame,
+	// A new save gives 3 hearts; a heart raises the capacity in the save and the HUD frame,
 	// and the next load starts from it with that heart gone.
 	[Fact]
 	public void HeartRaisesTheCapacityKeptInTheSave()

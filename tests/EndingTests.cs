@@ -6,7 +6,7 @@ using Xunit;
 
 public class EndingTests : Scene
 {
-	// J43: the good ending at grandma's, with no fall guy, leads through the Nerderico ending and
+	// The good ending at grandma's, with no fall guy, leads through the Nerderico ending and
 	// the score to the score menu, and the score is saved.
 	[Fact]
 	public void GoodEndingRunsThroughNerdericoAndTheScoreToTheScoreMenu()

@@ -15,7 +15,7 @@ public class MenuTests : Scene
 	static readonly string[] OptionItems = { "framerate", "bloom", "focus", "culling", "camY", "camX", "goBack" };
 	static readonly FieldInfo[] Fields = typeof(GameControl).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
 
-	// J2: after the 20-frame delay Horizontal right moves to keyboard; confirming stores the choice,
+	// After the 20-frame delay Horizontal right moves to keyboard; confirming stores the choice,
 	// saves it and opens that input's menu.
 	[Theory]
 	[InlineData(0f, "Jump", false, "Menu_Gamepad_01")]
@@ -71,7 +71,7 @@ public class MenuTests : Scene
 		Assert.Equal(mouse, Saved().useMouse);
 	}
 
-	// J3: with a save the cursor starts on continue, which opens the loading screen; the title
+	// With a save the cursor starts on continue, which opens the loading screen; the title
 	// swings forward and back.
 	[Fact]
 	public void MainMenuContinuesASavedGame()
@@ -148,7 +148,7 @@ public class MenuTests : Scene
 		Assert.Equal(MainItems[clamped - 1], Shown(menu, MainItems));
 	}
 
-	// J4: "no" is the default and opens the main menu.
+	// "no" is the default and opens the main menu.
 	[Fact]
 	public void ConfirmEraseDefaultsToNo()
 	{
@@ -188,7 +188,7 @@ public class MenuTests : Scene
 		Assert.Equal(level, Application.loadedLevelName);
 	}
 
-	// J5: a new game clears all progress, keeps scores, tally, savedGame and settings, saves at
+	// A new game clears all progress, keeps scores, tally, savedGame and settings, saves at
 	// once and opens the intro after frame 180.
 	[Fact]
 	public void EraseDataClearsProgressAndKeepsScoresAndSettings()
@@ -209,7 +209,7 @@ public class MenuTests : Scene
 		Assert.Equal("Intro_Scene_01", Application.loadedLevelName);
 	}
 
-	// J6: a setting toggled with the keys is saved by the back entry, which opens the main menu.
+	// A setting toggled with the keys is saved by the back entry, which opens the main menu.
 	[Fact]
 	public void OptionsBackWithTheKeysSavesTheSettings()
 	{
@@ -253,7 +253,7 @@ public class MenuTests : Scene
 		Assert.True(Field<bool>(control, setting));
 	}
 
-	// Mend: the mouse back button saves the settings as the keys do.
+	// The mouse back button saves the settings as the keys do.
 	[Fact]
 	public void OptionsBackWithTheMouseSavesTheSettings()
 	{
@@ -267,7 +267,7 @@ public class MenuTests : Scene
 		Assert.True(Saved().camY);
 	}
 
-	// J7: the five scores and the tally are shown, "?" under the cover while it is 0; Jump goes
+	// The five scores and the tally are shown, "?" under the cover while it is 0; Jump goes
 	// back only after frame 20.
 	[Theory]
 	[InlineData(0, "?", true)]
@@ -292,7 +292,7 @@ public class MenuTests : Scene
 		Assert.Equal("Menu_Main_01", Application.loadedLevelName);
 	}
 
-	// J8: the music starts on the first menu, a second copy leaves it alone, it stops on leaving
+	// The music starts on the first menu, a second copy leaves it alone, it stops on leaving
 	// the menus and starts again on the next menu.
 	[Theory]
 	[InlineData("Intro_Scene_01")]
@@ -317,7 +317,7 @@ public class MenuTests : Scene
 		Assert.True(Music().isPlaying);
 	}
 
-	// J9: every field, arrays included, comes back from the file on a fresh GameControl.
+	// Every field, arrays included, comes back from the file on a fresh GameControl.
 	[Fact]
 	public void SaveThenLoadBringsBackEveryField()
 	{

@@ -3,7 +3,7 @@ using Xunit;
 
 public class MinigameTests : Scene
 {
-	// J27: entering brings the ball and the opponent; each goal counts, shows its number and brings
+	// Entering brings the ball and the opponent; each goal counts, shows its number and brings
 	// a new ball; at five the barrier falls and the opponent is beaten; leaving resets the score.
 	[Fact]
 	public void FiveGoalsBeatTheOpponentAndLeavingResetsTheScore()
@@ -42,7 +42,7 @@ public class MinigameTests : Scene
 		Assert.DoesNotContain(nums, num => num.activeSelf);
 	}
 
-	// J27: a ball kicked out of the zone is removed and a new one comes while the player stays.
+	// A ball kicked out of the zone is removed and a new one comes while the player stays.
 	[Fact]
 	public void ABallLeavingTheFieldIsReplaced()
 	{
@@ -57,7 +57,7 @@ public class MinigameTests : Scene
 		Assert.Equal(1, Count("SoccerBall"));
 	}
 
-	// J28: entering starts the 45-second timer; six targets knocked out in time win and set the
+	// Entering starts the 45-second timer; six targets knocked out in time win and set the
 	// trial to 1, but never lower a trial already passed.
 	[Theory]
 	[InlineData(0, 1)]
@@ -78,7 +78,7 @@ public class MinigameTests : Scene
 		Assert.Contains(game.winGame, AudioSource.clipsPlayed);
 	}
 
-	// J28: at 45 seconds the game is lost, and targets falling afterwards win nothing.
+	// At 45 seconds the game is lost, and targets falling afterwards win nothing.
 	[Fact]
 	public void RunningOutOfTimeLosesTheTargets()
 	{
@@ -97,7 +97,7 @@ public class MinigameTests : Scene
 		Assert.DoesNotContain(game.winGame, AudioSource.clipsPlayed);
 	}
 
-	// J28: at a high frame rate, with half a hundredth of a second a frame, the timer still runs
+	// At a high frame rate, with half a hundredth of a second a frame, the timer still runs
 	// down.
 	[Fact]
 	public void TheTimerRunsDownAtAHighFrameRate()
@@ -111,7 +111,7 @@ public class MinigameTests : Scene
 		Assert.Equal("44", game.miniGameTimeText.text);
 	}
 
-	// J28: leaving mid-game loses, puts the targets back still and clears the score.
+	// Leaving mid-game loses, puts the targets back still and clears the score.
 	[Fact]
 	public void LeavingResetsTheTargets()
 	{
@@ -136,7 +136,7 @@ public class MinigameTests : Scene
 		Assert.Equal(1, control.trial);
 	}
 
-	// J28: after the targets the King talks through the trial-1 lines, records trial 2 on the fifth
+	// After the targets the King talks through the trial-1 lines, records trial 2 on the fifth
 	// and keeps to that branch, then sends the player back to the beach.
 	[Fact]
 	public void TheKingRecordsTheSecondTrial()
@@ -161,7 +161,7 @@ public class MinigameTests : Scene
 		Assert.Equal(-78.37f, control.charX);
 	}
 
-	// J28: the soldier shows the bonus text once the trial passes whatTrial (0 here), and his block
+	// The soldier shows the bonus text once the trial passes whatTrial (0 here), and his block
 	// is gone when the trial is above 1.
 	[Theory]
 	[InlineData(0, false, false)]
@@ -183,7 +183,7 @@ public class MinigameTests : Scene
 		Assert.False(soldier.textBox.activeSelf || soldier.textText.activeSelf || soldier.bonusText.activeSelf);
 	}
 
-	// J29: the tiles stepped in order lead to 42, which shows the pearl and the solved talk.
+	// The tiles stepped in order lead to 42, which shows the pearl and the solved talk.
 	[Fact]
 	public void TheTilesInOrderSolveTheFlowerMaze()
 	{
@@ -204,7 +204,7 @@ public class MinigameTests : Scene
 		Assert.True(maze == null);
 	}
 
-	// J29: tiles do nothing before the start; a tile out of order, or leaving the start after
+	// Tiles do nothing before the start; a tile out of order, or leaving the start after
 	// stepping on, resets progress to 0 with a buzz.
 	[Fact]
 	public void AWrongTileResetsTheFlowerMaze()
@@ -227,7 +227,7 @@ public class MinigameTests : Scene
 		Assert.Equal(0, maze.progress);
 	}
 
-	// J29: with pearl 4 owned the maze starts solved and its tiles are gone.
+	// With pearl 4 owned the maze starts solved and its tiles are gone.
 	[Fact]
 	public void WithPearlFourTheFlowerMazeStartsSolved()
 	{
@@ -240,7 +240,7 @@ public class MinigameTests : Scene
 		Assert.True(maze == null && tile == null);
 	}
 
-	// J30: the stones in order bring the step to 5, and leaving the last one opens the rock.
+	// The stones in order bring the step to 5, and leaving the last one opens the rock.
 	[Fact]
 	public void TheStonesInOrderOpenTheRock()
 	{
@@ -261,7 +261,7 @@ public class MinigameTests : Scene
 		Assert.Contains(last.boom, AudioSource.clipsPlayed);
 	}
 
-	// J30: a stone out of order resets the step, buzzing only when progress is lost.
+	// A stone out of order resets the step, buzzing only when progress is lost.
 	[Fact]
 	public void AWrongStoneResetsThePetroglyphs()
 	{
@@ -276,7 +276,7 @@ public class MinigameTests : Scene
 		Assert.Equal(new[] { stones[1].right, stones[3].wrong }, AudioSource.clipsPlayed);
 	}
 
-	// J30: with pearl 18 owned the rock, the puzzle and its stones are gone and the after-talk stays.
+	// With pearl 18 owned the rock, the puzzle and its stones are gone and the after-talk stays.
 	[Fact]
 	public void WithPearlEighteenTheRockStartsOpen()
 	{
@@ -287,7 +287,7 @@ public class MinigameTests : Scene
 		Assert.True(stone.talkAfter.activeSelf);
 	}
 
-	// J31: entering brings the five fish; catching fish weighing 39 in all opens the chest; leaving
+	// Entering brings the five fish; catching fish weighing 39 in all opens the chest; leaving
 	// removes the fish.
 	[Fact]
 	public void FishWeighingThirtyNineOpenTheChest()
@@ -311,7 +311,7 @@ public class MinigameTests : Scene
 		Assert.All(fish, f => Assert.True(f == null));
 	}
 
-	// J31: a catch that passes 39 leaves the chest shut; the next visit brings fresh fish and
+	// A catch that passes 39 leaves the chest shut; the next visit brings fresh fish and
 	// counts from nothing.
 	[Fact]
 	public void AnOverweightCatchKeepsTheChestShutUntilTheNextVisit()
@@ -335,7 +335,7 @@ public class MinigameTests : Scene
 		Assert.False(maze.chestLid.activeSelf);
 	}
 
-	// J32: each pot hit by a tomato blooms once and counts; the talk zone tells before, while and
+	// Each pot hit by a tomato blooms once and counts; the talk zone tells before, while and
 	// after by that count.
 	[Fact]
 	public void SevenBloomingPotsFinishTheFlowers()
@@ -364,7 +364,7 @@ public class MinigameTests : Scene
 		Assert.False(talk.talkWhile.activeSelf || talk.box.activeSelf);
 	}
 
-	// J32: with pearl 19 owned the flowers start done and grown, and pots count no more.
+	// With pearl 19 owned the flowers start done and grown, and pots count no more.
 	[Fact]
 	public void WithPearlNineteenTheFlowersStartDone()
 	{
@@ -380,7 +380,7 @@ public class MinigameTests : Scene
 		Assert.True(talk.talkAfter.activeSelf);
 	}
 
-	// J40: a thrown tomato records the box, makes the explosion and confetti where it stood and
+	// A thrown tomato records the box, makes the explosion and confetti where it stood and
 	// hides it; after a reload that box is gone and the others stay.
 	[Fact]
 	public void ATomatoOpensTheGiftBoxForGood()
@@ -404,7 +404,7 @@ public class MinigameTests : Scene
 		Assert.True(other != null);
 	}
 
-	// J40: anything but a tomato leaves the box as it is.
+	// Anything but a tomato leaves the box as it is.
 	[Fact]
 	public void OnlyATomatoOpensAGiftBox()
 	{

@@ -20,7 +20,7 @@ public class PlayerTests : Scene
 		player.SendMessage("OnCollisionEnter", new Collision(new GameObject("ground")));
 	}
 
-	// J18: the axes walk the player and set the walk animation.
+	// The axes walk the player and set the walk animation.
 	[Fact]
 	public void AxesWalkThePlayer()
 	{
@@ -118,7 +118,7 @@ public class PlayerTests : Scene
 		Assert.Equal(flashlight, ranged.flashlight.activeSelf);
 	}
 
-	// J19: only a "Water" trigger hurts; it takes all the hearts, pushes the player back and up,
+	// Only a "Water" trigger hurts; it takes all the hearts, pushes the player back and up,
 	// and the level opens again.
 	[Fact]
 	public void WaterKillsThePlayerAndTheLevelOpensAgain()
@@ -174,7 +174,7 @@ public class PlayerTests : Scene
 		Assert.Equal(bubbles ? 1f : 0f, bar.fillAmount);
 	}
 
-	// J13: the camera follows a moving target at targetOffset (height from CamVertical) facing it.
+	// The camera follows a moving target at targetOffset (height from CamVertical) facing it.
 	[Fact]
 	public void CameraFollowsTheTarget()
 	{

@@ -44,7 +44,7 @@ public class QuestTests : Scene
 		Assert.Equal(new Vector3(x, y, z), new Vector3(c.charX, c.charY, c.charZ));
 	}
 
-	// J33: the princess gives the mirror (1), the chancellor (2), the soldier (3) and the maid (5)
+	// The princess gives the mirror (1), the chancellor (2), the soldier (3) and the maid (5)
 	// pass it on, the princess takes it back (6); then pearl six shows on the beach.
 	[Fact]
 	public void MirrorQuestGoesRoundTheCastle()
@@ -120,7 +120,7 @@ public class QuestTests : Scene
 		Assert.Equal("BeachLevelTry08", Application.loadedLevelName);
 	}
 
-	// J34: the bell is picked up (1), given to the church (2), and leaving the ghost then frees
+	// The bell is picked up (1), given to the church (2), and leaving the ghost then frees
 	// it (3) and shows the pearl.
 	[Fact]
 	public void BellQuestFreesTheGhost()
@@ -162,7 +162,7 @@ public class QuestTests : Scene
 		Assert.False(ghost.pearl.activeSelf);
 	}
 
-	// J35: the cat lady starts the search (1), sends the brown kitten back (2 -> 1) and keeps the
+	// The cat lady starts the search (1), sends the brown kitten back (2 -> 1) and keeps the
 	// gray one (3 -> 4); the crate is gone after.
 	[Fact]
 	public void CatLadyTakesOnlyTheRightKitten()
@@ -209,7 +209,7 @@ public class QuestTests : Scene
 		Assert.False(after.crate.activeSelf);
 	}
 
-	// J36: the chip taken to Nerderico (1 -> 2), which powers the teleporter (WorldTests).
+	// The chip taken to Nerderico (1 -> 2), which powers the teleporter (WorldTests).
 	[Fact]
 	public void ChipGivenToNerdericoPowersTheTeleporter()
 	{
@@ -225,7 +225,7 @@ public class QuestTests : Scene
 		Back(-33.12f, 3.45f, -5.49f);
 	}
 
-	// J37: the bulb taken to the lighthouse (1 -> 2) lights the beams and brings the boat and the
+	// The bulb taken to the lighthouse (1 -> 2) lights the beams and brings the boat and the
 	// pearl.
 	[Fact]
 	public void BulbGivenToTheLighthouseLightsTheBeams()
@@ -248,7 +248,7 @@ public class QuestTests : Scene
 		Assert.False(bulb.nerdTalk1.activeSelf);
 	}
 
-	// J38: the witch starts the hunt (1), five coquis are caught (6) with the count image shown,
+	// The witch starts the hunt (1), five coquis are caught (6) with the count image shown,
 	// the witch ends it (7) and the crate is gone.
 	[Fact]
 	public void CoquiHuntStartsAndEndsWithTheWitch()
@@ -293,7 +293,7 @@ public class QuestTests : Scene
 		Assert.True(have.guyTalkAfter.activeSelf);
 	}
 
-	// J38: once the hunt is over, the coquis' song fades in at night up to half volume.
+	// Once the hunt is over, the coquis' song fades in at night up to half volume.
 	[Fact]
 	public void CoquiSongFadesInAtNightAfterTheHunt()
 	{
@@ -328,7 +328,7 @@ public class QuestTests : Scene
 		Assert.True(free.gameObject.activeSelf);
 	}
 
-	// J39: a goldfish adds one to the count; with six the fisherman says so and leaving shows the
+	// A goldfish adds one to the count; with six the fisherman says so and leaving shows the
 	// pearl.
 	[Fact]
 	public void SixthGoldfishBringsTheFishermansPearl()
@@ -396,7 +396,7 @@ public class QuestTests : Scene
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Goldfish"));
 	}
 
-	// J41: the intro marks a saved game, starts day 0 at noon at the start point, saves it and
+	// The intro marks a saved game, starts day 0 at noon at the start point, saves it and
 	// opens the beach level.
 	[Fact]
 	public void IntroSavesTheNewGameAndOpensTheBeach()
@@ -416,7 +416,7 @@ public class QuestTests : Scene
 		Assert.Equal(0, control.dayCount);
 	}
 
-	// J42: the house talks end on their return points in the beach level.
+	// The house talks end on their return points in the beach level.
 	[Fact]
 	public void GrandmaTalkEndsAtHerHouse()
 	{

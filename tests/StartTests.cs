@@ -3,7 +3,7 @@ using Xunit;
 
 public class StartTests : Scene
 {
-	// J1: the splash screen loads the save, ignores Jump until frame 100, then opens the input menu.
+	// The splash screen loads the save, ignores Jump until frame 100, then opens the input menu.
 	[Fact]
 	public void SplashLoadsTheSaveAndOpensTheInputMenu()
 	{

@@ -11,7 +11,7 @@ public class WorldTests : Scene
 	static readonly Vector3 Near = new Vector3(0f, 0.28f, -0.9f);
 	static readonly Vector3 Far = new Vector3(0f, 0.45f, -1.65f);
 
-	// J20: with enough coins the wall is paid from both counters, swaps its texts, is gone and
+	// With enough coins the wall is paid from both counters, swaps its texts, is gone and
 	// stays gone after a reload.
 	[Fact]
 	public void PayWallTakesThePriceAndStaysPaid()
@@ -66,7 +66,7 @@ public class WorldTests : Scene
 		Assert.Equal(0, control.totalcoins);
 	}
 
-	// J21: a talk zone shows its text and moves the camera in while the player is inside; a
+	// A talk zone shows its text and moves the camera in while the player is inside; a
 	// NoTalkCube hides the texts and resets the camera.
 	[Fact]
 	public void TalkZoneShowsItsTextWhileThePlayerIsInside()
@@ -119,7 +119,7 @@ public class WorldTests : Scene
 		Assert.Equal(new[] { false, false }, Shown(demo));
 	}
 
-	// J22: holding tomato in a door copies the clock's day and hour into GameControl and opens
+	// Holding tomato in a door copies the clock's day and hour into GameControl and opens
 	// the door's scene.
 	[Fact]
 	public void DoorOpensItsSceneWithTheClocksTimeWhileTomatoIsHeld()
@@ -205,7 +205,7 @@ public class WorldTests : Scene
 		Assert.Equal(Vector3.zero, pad.player.transform.position);
 	}
 
-	// J23: the top cube stops the player and drops the bridge; when a piece lands in the lower
+	// The top cube stops the player and drops the bridge; when a piece lands in the lower
 	// cube the fallen bridge shows and the player moves again; a reload shows it fallen at once.
 	[Fact]
 	public void BridgeFallsUnderThePlayerAndStaysFallen()
@@ -297,7 +297,7 @@ public class WorldTests : Scene
 		Assert.False(ground.gameObject.activeSelf);
 	}
 
-	// J24: the wall gate's button opens the gate, records wallGate, and the gate stays open
+	// The wall gate's button opens the gate, records wallGate, and the gate stays open
 	// after a reload.
 	[Fact]
 	public void WallGateOpensAndStaysOpen()
@@ -375,7 +375,7 @@ public class WorldTests : Scene
 		typeof(WeetleForest)
 	};
 
-	// J25: a creature zone spawns one creature per slot it keeps when the player enters, and
+	// A creature zone spawns one creature per slot it keeps when the player enters, and
 	// leaving removes every one of them.
 	[Theory]
 	[MemberData(nameof(Zones))]
@@ -403,7 +403,7 @@ public class WorldTests : Scene
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Creature"));
 	}
 
-	// J26: moving scenery: the texture offset scrolls with time.
+	// Moving scenery: the texture offset scrolls with time.
 	[Fact]
 	public void TextureScrollsWithTime()
 	{
