@@ -13,10 +13,10 @@ public class BalloonsPeninsula : MonoBehaviour
     {
         if (other.transform.tag == "Player")
         {
-            instantiatedObj0 = Instantiate(balloon, new Vector3(-64.67f, 12.32f, 141.87f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(balloon, new Vector3(-64.29f, 11.75f, 143.55f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(balloon, new Vector3(-63.76f, 12.09f, 145.79f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(balloon, new Vector3(-63.24f, 12.92f, 148.14f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(balloon, new Vector3(-64.67f, 12.32f, 141.87f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(balloon, new Vector3(-64.29f, 11.75f, 143.55f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(balloon, new Vector3(-63.76f, 12.09f, 145.79f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(balloon, new Vector3(-63.24f, 12.92f, 148.14f), Quaternion.identity);
 
         }
     }

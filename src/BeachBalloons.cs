@@ -12,8 +12,8 @@ public class BeachBalloons : MonoBehaviour
     {
         if (other.transform.tag == "Player")
         {
-            instantiatedObj0 = Instantiate(balloon, new Vector3(-104.55f, 2.126f, -0.82f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(balloon, new Vector3(-104.99f, 2.245f, 0.358f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(balloon, new Vector3(-104.55f, 2.126f, -0.82f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(balloon, new Vector3(-104.99f, 2.245f, 0.358f), Quaternion.identity);
         }
     }
 

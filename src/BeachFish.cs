@@ -13,17 +13,17 @@ public class BeachFish : MonoBehaviour
         if (other.transform.tag == "Player")
         {
             // The four fish0 copies share height -0.92; the crabs and goldfish sit slightly lower.
-            instantiatedObj0 = Instantiate(fish0, new Vector3(6.44f, -0.92f, 4.76f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(fish0, new Vector3(3.00f, -0.92f, -8.17f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(fish0, new Vector3(-10.01f, -0.92f, -1.88f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(fish0, new Vector3(-2.19f, -0.92f, 7.23f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(fish0, new Vector3(6.44f, -0.92f, 4.76f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(fish0, new Vector3(3.00f, -0.92f, -8.17f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(fish0, new Vector3(-10.01f, -0.92f, -1.88f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(fish0, new Vector3(-2.19f, -0.92f, 7.23f), Quaternion.identity);
 
-            instantiatedObj4 = Instantiate(crab0, new Vector3(-3.39f, -0.97f, -8.12f), Quaternion.identity) as GameObject;
-            instantiatedObj5 = Instantiate(crab0, new Vector3(8.76f, -0.98f, -3.28f), Quaternion.identity) as GameObject;
+            instantiatedObj4 = Instantiate(crab0, new Vector3(-3.39f, -0.97f, -8.12f), Quaternion.identity);
+            instantiatedObj5 = Instantiate(crab0, new Vector3(8.76f, -0.98f, -3.28f), Quaternion.identity);
 
-            instantiatedObj6 = Instantiate(goldfish, new Vector3(-7.21f, -0.93f, -5.01f), Quaternion.identity) as GameObject;
-            instantiatedObj7 = Instantiate(goldfish, new Vector3(-9.85f, -0.93f, -0.91f), Quaternion.identity) as GameObject;
-            instantiatedObj8 = Instantiate(goldfish, new Vector3(1.5f, -0.93f, 7.38f), Quaternion.identity) as GameObject;
+            instantiatedObj6 = Instantiate(goldfish, new Vector3(-7.21f, -0.93f, -5.01f), Quaternion.identity);
+            instantiatedObj7 = Instantiate(goldfish, new Vector3(-9.85f, -0.93f, -0.91f), Quaternion.identity);
+            instantiatedObj8 = Instantiate(goldfish, new Vector3(1.5f, -0.93f, 7.38f), Quaternion.identity);
         }
     }
 

@@ -13,10 +13,10 @@ public class BeachToFort : MonoBehaviour
     {
         if (other.transform.tag == "Player")
         {
-            instantiatedObj0 = Instantiate(crab0, new Vector3(-13.98f, 0.15f, -10.6f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(crab0, new Vector3(-16.94f, 0.144f, -11.55f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(crab0, new Vector3(-14.64f, 0.15f, -14.75f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(crab0, new Vector3(-18.69f, 0.15f, -7.85f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(crab0, new Vector3(-13.98f, 0.15f, -10.6f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(crab0, new Vector3(-16.94f, 0.144f, -11.55f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(crab0, new Vector3(-14.64f, 0.15f, -14.75f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(crab0, new Vector3(-18.69f, 0.15f, -7.85f), Quaternion.identity);
         }
     }
 

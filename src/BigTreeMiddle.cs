@@ -14,24 +14,24 @@ public class BigTreeMiddle : MonoBehaviour
         if (other.transform.tag == "Player")
         {
             // Spawn heights climb from about 38 to 47.5, with one bee low and two near the top.
-            instantiatedObj0 = Instantiate(bee0, new Vector3(-33.97f, 39.81f, 52.9f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(bee0, new Vector3(-33.97f, 39.81f, 52.9f), Quaternion.identity);
 
             // worm1 is used seven times; worm2 and worm3 appear once each.
-            instantiatedObj1 = Instantiate(worm1, new Vector3(-37.39f, 38.02f, 55.21f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(worm1, new Vector3(-34.32f, 38.59f, 52.8f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(worm1, new Vector3(-34.13f, 39.29f, 48.22f), Quaternion.identity) as GameObject;
-            instantiatedObj4 = Instantiate(worm1, new Vector3(-36.6f, 40.17f, 44.5f), Quaternion.identity) as GameObject;
+            instantiatedObj1 = Instantiate(worm1, new Vector3(-37.39f, 38.02f, 55.21f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(worm1, new Vector3(-34.32f, 38.59f, 52.8f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(worm1, new Vector3(-34.13f, 39.29f, 48.22f), Quaternion.identity);
+            instantiatedObj4 = Instantiate(worm1, new Vector3(-36.6f, 40.17f, 44.5f), Quaternion.identity);
 
-            instantiatedObj5 = Instantiate(worm2, new Vector3(-35.5f, 42.06f, 42.6f), Quaternion.identity) as GameObject;
-            instantiatedObj6 = Instantiate(worm3, new Vector3(-32.07f, 42.06f, 47.89f), Quaternion.identity) as GameObject;
+            instantiatedObj5 = Instantiate(worm2, new Vector3(-35.5f, 42.06f, 42.6f), Quaternion.identity);
+            instantiatedObj6 = Instantiate(worm3, new Vector3(-32.07f, 42.06f, 47.89f), Quaternion.identity);
 
-            instantiatedObj7 = Instantiate(worm1, new Vector3(-34.32f, 44.32f, 52.66f), Quaternion.identity) as GameObject;
+            instantiatedObj7 = Instantiate(worm1, new Vector3(-34.32f, 44.32f, 52.66f), Quaternion.identity);
 
-            instantiatedObj8 = Instantiate(worm1, new Vector3(-40.23f, 44.99f, 55.22f), Quaternion.identity) as GameObject;
-            instantiatedObj9 = Instantiate(worm1, new Vector3(-45.89f, 46.7f, 48.74f), Quaternion.identity) as GameObject;
+            instantiatedObj8 = Instantiate(worm1, new Vector3(-40.23f, 44.99f, 55.22f), Quaternion.identity);
+            instantiatedObj9 = Instantiate(worm1, new Vector3(-45.89f, 46.7f, 48.74f), Quaternion.identity);
 
-            instantiatedObjA = Instantiate(bee0, new Vector3(-37.01f, 46.25f, 56.41f), Quaternion.identity) as GameObject;
-            instantiatedObjB = Instantiate(bee0, new Vector3(-43.65f, 47.52f, 53.55f), Quaternion.identity) as GameObject;
+            instantiatedObjA = Instantiate(bee0, new Vector3(-37.01f, 46.25f, 56.41f), Quaternion.identity);
+            instantiatedObjB = Instantiate(bee0, new Vector3(-43.65f, 47.52f, 53.55f), Quaternion.identity);
         }
     }
 

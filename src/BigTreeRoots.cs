@@ -14,18 +14,18 @@ public class BigTreeRoots : MonoBehaviour
         {
             // The four mongooses share height 22.99; the iguanas, weetle0 and volcanio0 follow at
             // their own heights.
-            instantiatedObj0 = Instantiate(mongoose0, new Vector3(-27.77f, 22.99f, 52.4f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(mongoose0, new Vector3(-22.83f, 22.99f, 55.42f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(mongoose0, new Vector3(-16.94f, 22.99f, 49.86f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(mongoose0, new Vector3(-19.56f, 22.99f, 44.32f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(mongoose0, new Vector3(-27.77f, 22.99f, 52.4f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(mongoose0, new Vector3(-22.83f, 22.99f, 55.42f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(mongoose0, new Vector3(-16.94f, 22.99f, 49.86f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(mongoose0, new Vector3(-19.56f, 22.99f, 44.32f), Quaternion.identity);
 
-            instantiatedObj4 = Instantiate(iguana0, new Vector3(-22.26f, 23.06f, 41.31f), Quaternion.identity) as GameObject;
+            instantiatedObj4 = Instantiate(iguana0, new Vector3(-22.26f, 23.06f, 41.31f), Quaternion.identity);
 
-            instantiatedObj5 = Instantiate(iguana0, new Vector3(-27.96f, 23.06f, 44.1f), Quaternion.identity) as GameObject;
+            instantiatedObj5 = Instantiate(iguana0, new Vector3(-27.96f, 23.06f, 44.1f), Quaternion.identity);
 
-            instantiatedObj6 = Instantiate(weetle0, new Vector3(-29.42f, 25.36f, 49.66f), Quaternion.identity) as GameObject;
+            instantiatedObj6 = Instantiate(weetle0, new Vector3(-29.42f, 25.36f, 49.66f), Quaternion.identity);
 
-            instantiatedObj7 = Instantiate(volcanio0, new Vector3(-27.37f, 23.03f, 47.42f), Quaternion.identity) as GameObject;
+            instantiatedObj7 = Instantiate(volcanio0, new Vector3(-27.37f, 23.03f, 47.42f), Quaternion.identity);
         }
     }
 

@@ -13,13 +13,13 @@ public class BlueHoleFish : MonoBehaviour
         if (other.transform.tag == "Player")
         {
             // All spawns sit below zero height, between -4 and -8.2.
-            instantiatedObj0 = Instantiate(fish0, new Vector3(22.36f, -4.19f, 46.83f), Quaternion.identity) as GameObject;
-            instantiatedObj1 = Instantiate(fish1, new Vector3(22.08f, -5.83f, 45.38f), Quaternion.identity) as GameObject;
-            instantiatedObj2 = Instantiate(jelly, new Vector3(18.24f, -5.62f, 42.19f), Quaternion.identity) as GameObject;
-            instantiatedObj3 = Instantiate(jelly, new Vector3(22.9f, -4.08f, 53.47f), Quaternion.identity) as GameObject;
-            instantiatedObj4 = Instantiate(jelly, new Vector3(12.9f, -6.22f, 48.5f), Quaternion.identity) as GameObject;
-            instantiatedObj5 = Instantiate(jelly, new Vector3(20.45f, -8.2f, 49.83f), Quaternion.identity) as GameObject;
-            instantiatedObj6 = Instantiate(jelly, new Vector3(19.06f, -7.62f, 46.34f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(fish0, new Vector3(22.36f, -4.19f, 46.83f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(fish1, new Vector3(22.08f, -5.83f, 45.38f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(jelly, new Vector3(18.24f, -5.62f, 42.19f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(jelly, new Vector3(22.9f, -4.08f, 53.47f), Quaternion.identity);
+            instantiatedObj4 = Instantiate(jelly, new Vector3(12.9f, -6.22f, 48.5f), Quaternion.identity);
+            instantiatedObj5 = Instantiate(jelly, new Vector3(20.45f, -8.2f, 49.83f), Quaternion.identity);
+            instantiatedObj6 = Instantiate(jelly, new Vector3(19.06f, -7.62f, 46.34f), Quaternion.identity);
 
             Debug.Log("entering Blue Hole");
         }

@@ -12,7 +12,7 @@ public class CastleStuff : MonoBehaviour
     {
         if (other.transform.tag == "Player")
         {
-            instantiatedObj0 = Instantiate(soldier0, new Vector3(-86.485f, 4.245f, 15.508f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(soldier0, new Vector3(-86.485f, 4.245f, 15.508f), Quaternion.identity);
         }
     }
 

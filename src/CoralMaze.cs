@@ -36,11 +36,11 @@ public class CoralMaze : MonoBehaviour {
 			// positions and counts the catch from nothing; the references are overwritten, so only
 			// the latest set is destroyed on exit.
 			totalFish = 0;
-			instantiatedObj0 = Instantiate(fish1, new Vector3(-11.37f, -1.192f, 120.945f), Quaternion.identity ) as GameObject;
-			instantiatedObj1 = Instantiate(fish2, new Vector3(-15.994f, -1.19f, 117.606f), Quaternion.identity ) as GameObject;
-			instantiatedObj2 = Instantiate(fish3, new Vector3(-19.6f, -1.19f, 121.6f), Quaternion.identity ) as GameObject;
-			instantiatedObj3 = Instantiate(fish4, new Vector3(-12.951f, -1.23f, 124.462f), Quaternion.identity ) as GameObject;
-			instantiatedObj4 = Instantiate(fish5, new Vector3(-12.839f, -0.568f, 120.928f), Quaternion.identity ) as GameObject;
+			instantiatedObj0 = Instantiate(fish1, new Vector3(-11.37f, -1.192f, 120.945f), Quaternion.identity );
+			instantiatedObj1 = Instantiate(fish2, new Vector3(-15.994f, -1.19f, 117.606f), Quaternion.identity );
+			instantiatedObj2 = Instantiate(fish3, new Vector3(-19.6f, -1.19f, 121.6f), Quaternion.identity );
+			instantiatedObj3 = Instantiate(fish4, new Vector3(-12.951f, -1.23f, 124.462f), Quaternion.identity );
+			instantiatedObj4 = Instantiate(fish5, new Vector3(-12.839f, -0.568f, 120.928f), Quaternion.identity );
 
 			Debug.Log ("where the fish at?");
 		}

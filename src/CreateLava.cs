@@ -27,7 +27,7 @@ public class CreateLava : MonoBehaviour {
 			xDir = Random.Range(-10,10) * 10;
 			yDir = Random.Range(-10,10) * 10;
 
-			Rigidbody bullet =  Instantiate(lavaBall, transform.position, transform.rotation) as Rigidbody;
+			Rigidbody bullet =  Instantiate(lavaBall, transform.position, transform.rotation);
 			// The xDir value pushes along up and the yDir value along right.
 			bullet.AddForce(transform.right * yDir + transform.up  * xDir + transform.forward * height);
 

@@ -24,10 +24,10 @@ public class DevilBallsSteps : MonoBehaviour {
 		{
 			// Each entry spawns a new set; an earlier set still held in these fields is
 			// overwritten and no longer removed on exit.
-			instantiatedObj0 = (GameObject)Instantiate (devilball0, new Vector3 (-31.370f,2.900f,-9.19f), Quaternion.identity);
-			instantiatedObj1 = (GameObject)Instantiate (devilball1, new Vector3 (-33.330f,2.320f,-10.54f), Quaternion.identity);
-			instantiatedObj2 = (GameObject)Instantiate (devilball2, new Vector3 (-30.610f,1.630f,-11.52f), Quaternion.identity);
-			instantiatedObj3 = (GameObject)Instantiate (devilball3, new Vector3 (-27.610f,1.030f,-11.17f), Quaternion.identity);
+			instantiatedObj0 = Instantiate (devilball0, new Vector3 (-31.370f,2.900f,-9.19f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (devilball1, new Vector3 (-33.330f,2.320f,-10.54f), Quaternion.identity);
+			instantiatedObj2 = Instantiate (devilball2, new Vector3 (-30.610f,1.630f,-11.52f), Quaternion.identity);
+			instantiatedObj3 = Instantiate (devilball3, new Vector3 (-27.610f,1.030f,-11.17f), Quaternion.identity);
 
 		}
 	}

@@ -18,11 +18,11 @@ public class FortSoldiers : MonoBehaviour
 		if (other.transform.tag == ("Player"))
 		{
 			// Re-entering before exiting would spawn another set and lose track of the first.
-			instantiatedObj0 = (GameObject)Instantiate(soldierCircle, new Vector3(-3.683f, 0.232f, -15.231f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(soldierCircle, new Vector3(-3.683f, 0.232f, -15.231f), Quaternion.identity);
 			
-			instantiatedObj1 = (GameObject)Instantiate(soldierSquare, new Vector3(-8.360f, 0.232f,-12.040f ), Quaternion.identity);
+			instantiatedObj1 = Instantiate(soldierSquare, new Vector3(-8.360f, 0.232f,-12.040f ), Quaternion.identity);
 			
-			instantiatedObj2 = (GameObject)Instantiate(soldierStay, new Vector3(-7.184f, 0.374f, -13.927f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(soldierStay, new Vector3(-7.184f, 0.374f, -13.927f), Quaternion.identity);
 
 		}
 		

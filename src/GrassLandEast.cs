@@ -28,20 +28,20 @@ public class GrassLandEast : MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		if(other.transform.tag == "Player"){
-			instantiatedObj0 = (GameObject)Instantiate(pooBird0, new Vector3(-53.04f, 4.66f, -10.82f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(pooBird0, new Vector3(-53.04f, 4.66f, -10.82f), Quaternion.identity);
 
-			instantiatedObj1 = (GameObject)Instantiate(mongoose0, new Vector3(-41.74f, 2.32f, -13.53f), Quaternion.identity);
-			instantiatedObj2 = (GameObject)Instantiate(mongoose0, new Vector3(-49.16f, 2.32f, -15.4f), Quaternion.identity);
-			instantiatedObj3 = (GameObject)Instantiate(mongoose0, new Vector3(-55.71f, 2.32f, -19.82f), Quaternion.identity);
-			instantiatedObj4 = (GameObject)Instantiate(mongoose0, new Vector3(-58.52f, 2.32f, -25.31f), Quaternion.identity);
-			instantiatedObj5 = (GameObject)Instantiate(mongoose0, new Vector3(-53.17f, 2.32f, -26.24f), Quaternion.identity);
-			instantiatedObj6 = (GameObject)Instantiate(mongoose0, new Vector3(-48.31f, 2.32f, -22.94f), Quaternion.identity);
-			instantiatedObj7 = (GameObject)Instantiate(mongoose0, new Vector3(-40.75f, 2.32f, -17.56f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(mongoose0, new Vector3(-41.74f, 2.32f, -13.53f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(mongoose0, new Vector3(-49.16f, 2.32f, -15.4f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(mongoose0, new Vector3(-55.71f, 2.32f, -19.82f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(mongoose0, new Vector3(-58.52f, 2.32f, -25.31f), Quaternion.identity);
+			instantiatedObj5 = Instantiate(mongoose0, new Vector3(-53.17f, 2.32f, -26.24f), Quaternion.identity);
+			instantiatedObj6 = Instantiate(mongoose0, new Vector3(-48.31f, 2.32f, -22.94f), Quaternion.identity);
+			instantiatedObj7 = Instantiate(mongoose0, new Vector3(-40.75f, 2.32f, -17.56f), Quaternion.identity);
 
-			instantiatedObj8 = (GameObject)Instantiate(mongoose0, new Vector3(-50.17f, 2.290f, -2.61f), Quaternion.identity);
-			instantiatedObj9 = (GameObject)Instantiate(mongoose0, new Vector3(-56.4f, 2.3f, -5.3f), Quaternion.identity);
-			instantiatedObjA = (GameObject)Instantiate(mongoose0, new Vector3(-43.68f, 2.3f, -2.74f), Quaternion.identity);
-			instantiatedObjB = (GameObject)Instantiate(mongoose0, new Vector3(-54.52f, 2.3f, 3.46f), Quaternion.identity);
+			instantiatedObj8 = Instantiate(mongoose0, new Vector3(-50.17f, 2.290f, -2.61f), Quaternion.identity);
+			instantiatedObj9 = Instantiate(mongoose0, new Vector3(-56.4f, 2.3f, -5.3f), Quaternion.identity);
+			instantiatedObjA = Instantiate(mongoose0, new Vector3(-43.68f, 2.3f, -2.74f), Quaternion.identity);
+			instantiatedObjB = Instantiate(mongoose0, new Vector3(-54.52f, 2.3f, 3.46f), Quaternion.identity);
 
 
 

@@ -12,8 +12,8 @@ public class GrassLandsWest : MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		if(other.transform.tag == "Player"){
-			instantiatedObj0 = (GameObject)Instantiate(mongoose0, new Vector3(-70.35f, 2.61f, -14.67f), Quaternion.identity);
-			instantiatedObj1 = (GameObject)Instantiate(mongoose0, new Vector3(-67.24f, 2.61f, -20.9f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(mongoose0, new Vector3(-70.35f, 2.61f, -14.67f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(mongoose0, new Vector3(-67.24f, 2.61f, -20.9f), Quaternion.identity);
 
 
 		}

@@ -11,7 +11,7 @@ public class HatLadyVillage : MonoBehaviour {
 	void OnTriggerEnter (Collider other)
 	{
 		if(other.transform.tag == "Player"){
-			instantiatedObj0 = (GameObject)Instantiate(hatLady, new Vector3(-16.289f, 0.148f, 14.885f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(hatLady, new Vector3(-16.289f, 0.148f, 14.885f), Quaternion.identity);
 
 
 		}

@@ -16,11 +16,11 @@ public class InnerAtollEnemies : MonoBehaviour {
 
             // Entering again before an exit replaces the stored references, and the earlier bats
             // are then never destroyed here.
-            instantiatedObj0 = (GameObject)Instantiate(bat0, new Vector3(24.32f, 2.26f, 69.06f), Quaternion.identity);
+            instantiatedObj0 = Instantiate(bat0, new Vector3(24.32f, 2.26f, 69.06f), Quaternion.identity);
 
-            instantiatedObj1 = (GameObject)Instantiate(bat0, new Vector3(32.09f, 2.24f, 58.36f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(bat0, new Vector3(32.09f, 2.24f, 58.36f), Quaternion.identity);
 
-            instantiatedObj2 = (GameObject)Instantiate(bat0, new Vector3(27.15f, 2.32f, 64.52f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(bat0, new Vector3(27.15f, 2.32f, 64.52f), Quaternion.identity);
             Debug.Log("entered bat country");
         }
     }

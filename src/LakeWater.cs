@@ -13,10 +13,10 @@ public class LakeWater : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other) {
 		if (other.transform.tag == "Player") {
-			instantiatedObj0 = Instantiate (fish0, new Vector3 (-66.25f, 24.25f, 63.02f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate (fish0, new Vector3 (-56.4f, 24.25f, 55.7f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate (fish0, new Vector3 (-52.51f, 24.16f, 70.11f), Quaternion.identity) as GameObject;
-			instantiatedObj3 = Instantiate (fish0, new Vector3 (-63.44f, 24.23f, 73.11f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate (fish0, new Vector3 (-66.25f, 24.25f, 63.02f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (fish0, new Vector3 (-56.4f, 24.25f, 55.7f), Quaternion.identity);
+			instantiatedObj2 = Instantiate (fish0, new Vector3 (-52.51f, 24.16f, 70.11f), Quaternion.identity);
+			instantiatedObj3 = Instantiate (fish0, new Vector3 (-63.44f, 24.23f, 73.11f), Quaternion.identity);
 		}
 	}
 	/// <summary>

@@ -15,10 +15,10 @@ public class LightHouseCrabs : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		if (other.transform.tag == "Player") {
 			// World coordinates at about y 0.155, so they stay fixed if the trigger moves.
-			instantiatedObj0 = Instantiate (crab0, new Vector3 (17.38f, 0.155f, -7.87f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate (crab0, new Vector3 (15.58f, 0.155f, -10.29f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate (crab0, new Vector3 (14.07f, 0.155f, -7.68f), Quaternion.identity) as GameObject;
-			instantiatedObj3 = Instantiate (crab0, new Vector3 (16.01f, 0.16f, -3.2f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate (crab0, new Vector3 (17.38f, 0.155f, -7.87f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (crab0, new Vector3 (15.58f, 0.155f, -10.29f), Quaternion.identity);
+			instantiatedObj2 = Instantiate (crab0, new Vector3 (14.07f, 0.155f, -7.68f), Quaternion.identity);
+			instantiatedObj3 = Instantiate (crab0, new Vector3 (16.01f, 0.16f, -3.2f), Quaternion.identity);
 
 		}
 	}

@@ -13,9 +13,9 @@ public class ManyCemisPeninsula : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		if (other.transform.tag == "Player") {
 			// Fixed world positions, all at height 6.51.
-			instantiatedObj0 = Instantiate (mongoose, new Vector3 (-67.671f, 6.51f, 143.026f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate (mongoose, new Vector3 (-68.58f, 6.51f, 139.94f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate (mongoose, new Vector3 (-62.683f, 6.51f, 148.432f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate (mongoose, new Vector3 (-67.671f, 6.51f, 143.026f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (mongoose, new Vector3 (-68.58f, 6.51f, 139.94f), Quaternion.identity);
+			instantiatedObj2 = Instantiate (mongoose, new Vector3 (-62.683f, 6.51f, 148.432f), Quaternion.identity);
 		}
 	}
 	void OnTriggerExit(Collider other){

@@ -20,12 +20,12 @@ public class MonaIguanas : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider other){
 		if(other.transform.tag == "Player"){
-			instantiatedObj0 = Instantiate (iguana0, new Vector3 (16.69f, 2.08f, -24.16f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate (iguana0, new Vector3 (15.89f, 2.08f, -25.94f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate (iguana0, new Vector3 (18.17f, 2.08f, -26.16f), Quaternion.identity) as GameObject;
-			instantiatedObj3 = Instantiate (iguana0, new Vector3 (20.37f, 0.22f, -26.1f), Quaternion.identity) as GameObject;
-			instantiatedObj4 = Instantiate (iguana0, new Vector3 (14.77f, 0.22f, -29.36f), Quaternion.identity) as GameObject;
-			instantiatedObj5 = Instantiate (iguana0, new Vector3 (15.22f, 0.221f, -23.68f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate (iguana0, new Vector3 (16.69f, 2.08f, -24.16f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (iguana0, new Vector3 (15.89f, 2.08f, -25.94f), Quaternion.identity);
+			instantiatedObj2 = Instantiate (iguana0, new Vector3 (18.17f, 2.08f, -26.16f), Quaternion.identity);
+			instantiatedObj3 = Instantiate (iguana0, new Vector3 (20.37f, 0.22f, -26.1f), Quaternion.identity);
+			instantiatedObj4 = Instantiate (iguana0, new Vector3 (14.77f, 0.22f, -29.36f), Quaternion.identity);
+			instantiatedObj5 = Instantiate (iguana0, new Vector3 (15.22f, 0.221f, -23.68f), Quaternion.identity);
 		}
 	}
 	/// <summary>

@@ -11,8 +11,8 @@ public class MorePenninsulaBalloons : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other){
 		if(other.transform.tag == "Player"){
-			instantiatedObj0 = Instantiate (balloon, new Vector3 (-58.93f, 15.77f, 152.88f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate (balloon, new Vector3 (-59.3f, 16.55f, 151.34f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate (balloon, new Vector3 (-58.93f, 15.77f, 152.88f), Quaternion.identity);
+			instantiatedObj1 = Instantiate (balloon, new Vector3 (-59.3f, 16.55f, 151.34f), Quaternion.identity);
 		}
 	}
 	/// <summary>

@@ -9,13 +9,13 @@ void OnTriggerEnter (Collider other) {
 		if(other.transform.tag == "Player"){
 			// Seven ants are placed at fixed world positions with no rotation; references are kept
 			// so exit can remove them.
-			instantiatedObj0 = (GameObject)Instantiate(ant01, new Vector3(-20.87f, 4.5f, 128.474f), Quaternion.identity);
-			instantiatedObj1 = (GameObject)Instantiate(ant01, new Vector3(-24.38f, 4.5f, 128.162f), Quaternion.identity);
-			instantiatedObj2 = (GameObject)Instantiate(ant01, new Vector3(-25.567f, 4.5f, 124.050f), Quaternion.identity);
-			instantiatedObj3 = (GameObject)Instantiate(ant01, new Vector3(-28.4f, 6.593f, 129.07f), Quaternion.identity);
-			instantiatedObj4 = (GameObject)Instantiate(ant01, new Vector3(-28.98f, 6.59f, 123.322f), Quaternion.identity);
-			instantiatedObj5 = (GameObject)Instantiate(ant01, new Vector3(-29.694f, 6.6f, 134.972f), Quaternion.identity);
-			instantiatedObj6 = (GameObject)Instantiate(ant01, new Vector3(-22.076f, 4.5f, 131.391f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(ant01, new Vector3(-20.87f, 4.5f, 128.474f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(ant01, new Vector3(-24.38f, 4.5f, 128.162f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(ant01, new Vector3(-25.567f, 4.5f, 124.050f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(ant01, new Vector3(-28.4f, 6.593f, 129.07f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(ant01, new Vector3(-28.98f, 6.59f, 123.322f), Quaternion.identity);
+			instantiatedObj5 = Instantiate(ant01, new Vector3(-29.694f, 6.6f, 134.972f), Quaternion.identity);
+			instantiatedObj6 = Instantiate(ant01, new Vector3(-22.076f, 4.5f, 131.391f), Quaternion.identity);
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class PlayerRanged : MonoBehaviour {
 
 	void Update () {
 		if (tomatoItem && Input.GetButtonDown("tomato")){
-			GameObject thrown = Instantiate(tomato, transform.position + transform.forward, transform.rotation) as GameObject;
+			GameObject thrown = Instantiate(tomato, transform.position + transform.forward, transform.rotation);
 			thrown.GetComponent<Rigidbody>().velocity = transform.forward * throwSpeed;
 		}
 		flashlight.SetActive(flashlightItem);

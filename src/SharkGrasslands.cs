@@ -11,7 +11,7 @@ public class SharkGrasslands : MonoBehaviour
         {
             // Fixed world position, independent of this trigger; reference kept so exit can
             // destroy it.
-            instantiatedObj0 = Instantiate(shark0, new Vector3(-60.27f, -0.06f, -32.23f), Quaternion.identity) as GameObject;
+            instantiatedObj0 = Instantiate(shark0, new Vector3(-60.27f, -0.06f, -32.23f), Quaternion.identity);
         }   
     }
 

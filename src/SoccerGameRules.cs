@@ -29,12 +29,12 @@ public class SoccerGameRules : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if (other.transform.tag == "Player" && !ballexist) {
 			ballexist = true;
-			instantiatedObj0 = Instantiate(ball, new Vector3(-95.4f, 1.6f, 16.38f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(ball, new Vector3(-95.4f, 1.6f, 16.38f), Quaternion.identity);
 		}
 		if (other.transform.tag == "Player") {
 			// Spawns a new opponent on every player entry, not just the first, independent of
 			// ballexist.
-			instantiatedObj1 = Instantiate(oponent, new Vector3(-96.21f, 0.88f, 13.47f), Quaternion.identity) as GameObject;
+			instantiatedObj1 = Instantiate(oponent, new Vector3(-96.21f, 0.88f, 13.47f), Quaternion.identity);
 		}
 	}
 	
@@ -56,7 +56,7 @@ public class SoccerGameRules : MonoBehaviour {
 		// After five goals no further ball respawns, ending the game.
 		if (other.transform.tag == "Player" && !ballexist && score < 5) {
 			Destroy(instantiatedObj0);
-			instantiatedObj0 = Instantiate(ball, new Vector3(-95.4f, 1.6f, 16.38f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(ball, new Vector3(-95.4f, 1.6f, 16.38f), Quaternion.identity);
 			ballexist = true;
 		}
 	}
@@ -68,7 +68,7 @@ public class SoccerGameRules : MonoBehaviour {
 		if (score >= 5) {
 		footballer = instantiatedObj1.transform.position;
 		Destroy (instantiatedObj1);
-		instantiatedObj1 = Instantiate(defeated, footballer, Quaternion.identity) as GameObject;
+		instantiatedObj1 = Instantiate(defeated, footballer, Quaternion.identity);
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class SoccerGoal : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if (other.transform.tag == "SoccerBall") {
 			GetComponent<AudioSource>().Play();
-			instantiatedObj0 = Instantiate(particles, new Vector3(-96.84f, 0.91f, 10.91f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(particles, new Vector3(-96.84f, 0.91f, 10.91f), Quaternion.identity);
 			// Clearing ballexist lets SoccerGameRules.OnTriggerStay spawn the next ball.
 			soccergamerules.ballexist = false;
 			soccergamerules.score = soccergamerules.score + 1;

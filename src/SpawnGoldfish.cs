@@ -19,11 +19,11 @@ public class SpawnGoldfish : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter (Collider other) {
 		if (other.transform.tag == "Player") {
-			instantiatedObj0 = Instantiate(goldfish, new Vector3(19.34f, -8.6f, 47.18f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate(goldfish, new Vector3(17.32f, -8.6f, 51.55f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate(goldfish, new Vector3(24.491f, -4.92f, 48.34f), Quaternion.identity) as GameObject;
-			instantiatedObj3 = Instantiate(goldfish, new Vector3(10.9f, -2.97f, 52.4f), Quaternion.identity) as GameObject;
-			instantiatedObj4 = Instantiate(goldfish, new Vector3(15.91f, -5.18f, 54.86f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(goldfish, new Vector3(19.34f, -8.6f, 47.18f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(goldfish, new Vector3(17.32f, -8.6f, 51.55f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(goldfish, new Vector3(24.491f, -4.92f, 48.34f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(goldfish, new Vector3(10.9f, -2.97f, 52.4f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(goldfish, new Vector3(15.91f, -5.18f, 54.86f), Quaternion.identity);
 		}
 	}
 	

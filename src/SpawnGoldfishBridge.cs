@@ -16,9 +16,9 @@ public class SpawnGoldfishBridge : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter (Collider other) {
 		if (other.transform.tag == "Player") {
-			instantiatedObj0 = Instantiate(goldfish, new Vector3(18.63f, -1.64f, 24.4f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate(goldfish, new Vector3(20.81f, -0.96f, 28.08f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate(goldfish, new Vector3(15.88f, -0.69f, 23.01f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(goldfish, new Vector3(18.63f, -1.64f, 24.4f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(goldfish, new Vector3(20.81f, -0.96f, 28.08f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(goldfish, new Vector3(15.88f, -0.69f, 23.01f), Quaternion.identity);
 		}
 	}
 	

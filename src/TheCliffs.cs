@@ -17,11 +17,11 @@ public class TheCliffs : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter (Collider other) {
 		if (other.transform.tag == "Player") {
-			instantiatedObj0 = Instantiate(mongoose0, new Vector3(-97.16f, 14.51f, 38.57f), Quaternion.identity) as GameObject;
-			instantiatedObj1 = Instantiate(mongoose0, new Vector3(-93.24f, 14.52f, 35.53f), Quaternion.identity) as GameObject;
-			instantiatedObj2 = Instantiate(mongoose0, new Vector3(-86.25f, 15.37f, 28.88f), Quaternion.identity) as GameObject;
-			instantiatedObj3 = Instantiate(mongoose0, new Vector3(-81.54f, 17.46f, 29.28f), Quaternion.identity) as GameObject;
-			instantiatedObj4 = Instantiate(mongoose0, new Vector3(-75.13f, 19.65f, 26.7f), Quaternion.identity) as GameObject;
+			instantiatedObj0 = Instantiate(mongoose0, new Vector3(-97.16f, 14.51f, 38.57f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(mongoose0, new Vector3(-93.24f, 14.52f, 35.53f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(mongoose0, new Vector3(-86.25f, 15.37f, 28.88f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(mongoose0, new Vector3(-81.54f, 17.46f, 29.28f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(mongoose0, new Vector3(-75.13f, 19.65f, 26.7f), Quaternion.identity);
 		}
 	}
 	

@@ -26,11 +26,11 @@ public class VillageChickens : MonoBehaviour {
 
         if (other.transform.tag == "Player")
         {
-            instantiatedObj0 = (GameObject)Instantiate(cock01, new Vector3(-75.941f, 23.1f, 33.02f), Quaternion.identity);
-            instantiatedObj1 = (GameObject)Instantiate(cock02, new Vector3(-75.253f, 23.1f, 33.43f), Quaternion.identity);
-            instantiatedObj2 = (GameObject)Instantiate(cock03, new Vector3(-75.941f, 23.1f, 33.73f), Quaternion.identity);
-            instantiatedObj3 = (GameObject)Instantiate(cock02, new Vector3(-71.117f, 22.97f, 29.283f), Quaternion.identity);
-            instantiatedObj4 = (GameObject)Instantiate(cock01, new Vector3(-69.63f, 23.674f, 37.91f), Quaternion.identity);
+            instantiatedObj0 = Instantiate(cock01, new Vector3(-75.941f, 23.1f, 33.02f), Quaternion.identity);
+            instantiatedObj1 = Instantiate(cock02, new Vector3(-75.253f, 23.1f, 33.43f), Quaternion.identity);
+            instantiatedObj2 = Instantiate(cock03, new Vector3(-75.941f, 23.1f, 33.73f), Quaternion.identity);
+            instantiatedObj3 = Instantiate(cock02, new Vector3(-71.117f, 22.97f, 29.283f), Quaternion.identity);
+            instantiatedObj4 = Instantiate(cock01, new Vector3(-69.63f, 23.674f, 37.91f), Quaternion.identity);
         }
 
 

@@ -34,17 +34,17 @@ public class WayToGraveyard : MonoBehaviour {
 			{
 			// The ant01 spawns cluster within about a metre of each other near z 158. The bat
 			// starts higher and further out.
-			instantiatedObj0 = (GameObject)Instantiate(antRS0, new Vector3(-28.946f, 6.588f, 166.78f), Quaternion.identity);
-			instantiatedObj1 = (GameObject)Instantiate(antRS0, new Vector3(-30.035f, 6.59f, 157.859f), Quaternion.identity);
-			instantiatedObj2 = (GameObject)Instantiate(ant01, new Vector3(-29.37f, 6.426f, 157.799f), Quaternion.identity);
-			instantiatedObj3 = (GameObject)Instantiate(ant01, new Vector3(-29.487f, 6.426f, 158.304f), Quaternion.identity);
-			instantiatedObj4 = (GameObject)Instantiate(ant01, new Vector3(-29.037f, 6.426f, 158.102f), Quaternion.identity);
-			instantiatedObj5 = (GameObject)Instantiate(ant01, new Vector3(-28.704f, 6.426f, 157.894f), Quaternion.identity);
-			instantiatedObj6 = (GameObject)Instantiate(ant01, new Vector3(-28.76f, 6.426f, 158.333f), Quaternion.identity);
-			instantiatedObj7 = (GameObject)Instantiate(ant01, new Vector3(-30.353f, 6.426f, 158.49f), Quaternion.identity);
-			instantiatedObj8 = (GameObject)Instantiate(ant01, new Vector3(-29.84f, 6.426f, 158.68f), Quaternion.identity);
-			instantiatedObj9 = (GameObject)Instantiate(ant01, new Vector3(-28.174f, 6.426f, 157.99f), Quaternion.identity);
-			instantiatedObjA = (GameObject)Instantiate(bat01, new Vector3(-34.19f, 8.11f, 171.26f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(antRS0, new Vector3(-28.946f, 6.588f, 166.78f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(antRS0, new Vector3(-30.035f, 6.59f, 157.859f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(ant01, new Vector3(-29.37f, 6.426f, 157.799f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(ant01, new Vector3(-29.487f, 6.426f, 158.304f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(ant01, new Vector3(-29.037f, 6.426f, 158.102f), Quaternion.identity);
+			instantiatedObj5 = Instantiate(ant01, new Vector3(-28.704f, 6.426f, 157.894f), Quaternion.identity);
+			instantiatedObj6 = Instantiate(ant01, new Vector3(-28.76f, 6.426f, 158.333f), Quaternion.identity);
+			instantiatedObj7 = Instantiate(ant01, new Vector3(-30.353f, 6.426f, 158.49f), Quaternion.identity);
+			instantiatedObj8 = Instantiate(ant01, new Vector3(-29.84f, 6.426f, 158.68f), Quaternion.identity);
+			instantiatedObj9 = Instantiate(ant01, new Vector3(-28.174f, 6.426f, 157.99f), Quaternion.identity);
+			instantiatedObjA = Instantiate(bat01, new Vector3(-34.19f, 8.11f, 171.26f), Quaternion.identity);
 			
 
 

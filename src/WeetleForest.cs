@@ -25,13 +25,13 @@ public class WeetleForest : MonoBehaviour {
 			
 			if(other.transform.tag == "Player")
 			{
-			instantiatedObj0 = (GameObject)Instantiate(weetle0, new Vector3(-30.96f, 25.04f, 81.5f), Quaternion.identity);
-			instantiatedObj1 = (GameObject)Instantiate(weetle0, new Vector3(-29.08f, 24.45f, 85.86f), Quaternion.identity);
-			instantiatedObj2 = (GameObject)Instantiate(weetle0, new Vector3(-22.18f, 24.21f, 84.68f), Quaternion.identity);
-			instantiatedObj3 = (GameObject)Instantiate(weetle0, new Vector3(-24.84f, 25.05f, 76.66f), Quaternion.identity);
-			instantiatedObj4 = (GameObject)Instantiate(weetle0, new Vector3(-24.39f, 24.5f, 72.65f), Quaternion.identity);
-			instantiatedObj5 = (GameObject)Instantiate(weetle0, new Vector3(-28.7f, 24.51f, 73.9f), Quaternion.identity);
-			instantiatedObj6 = (GameObject)Instantiate(weetle0, new Vector3(-33.62f, 25.8f, 75.45f), Quaternion.identity);
+			instantiatedObj0 = Instantiate(weetle0, new Vector3(-30.96f, 25.04f, 81.5f), Quaternion.identity);
+			instantiatedObj1 = Instantiate(weetle0, new Vector3(-29.08f, 24.45f, 85.86f), Quaternion.identity);
+			instantiatedObj2 = Instantiate(weetle0, new Vector3(-22.18f, 24.21f, 84.68f), Quaternion.identity);
+			instantiatedObj3 = Instantiate(weetle0, new Vector3(-24.84f, 25.05f, 76.66f), Quaternion.identity);
+			instantiatedObj4 = Instantiate(weetle0, new Vector3(-24.39f, 24.5f, 72.65f), Quaternion.identity);
+			instantiatedObj5 = Instantiate(weetle0, new Vector3(-28.7f, 24.51f, 73.9f), Quaternion.identity);
+			instantiatedObj6 = Instantiate(weetle0, new Vector3(-33.62f, 25.8f, 75.45f), Quaternion.identity);
 			
 			}
 		
